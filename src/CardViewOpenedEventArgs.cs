@@ -1,0 +1,11 @@
+using System;
+
+namespace Smart.Blazor
+{
+    /// <summary>
+    /// Carries no data.
+    /// </summary>
+    public class CardViewOpenedEventArgs : EventArgs
+    {
+    }
+}

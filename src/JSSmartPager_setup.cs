@@ -1,0 +1,5 @@
+using System.Text.Json.Serialization;
+using Microsoft.AspNetCore.Components;
+namespace Smart.Blazor
+{
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Smart.Blazor
+{
+    /// <summary>
+    /// Raised when all filter panels are collapsed.
+    /// </summary>
+    public class MultiColumnFilterPanelCollapseAlledEventArgs : EventArgs
+    {
+    }
+}

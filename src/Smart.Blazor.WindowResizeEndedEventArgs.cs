@@ -1,0 +1,12 @@
+namespace Smart.Blazor
+{
+    using Microsoft.AspNetCore.Components;
+    using Microsoft.JSInterop;
+    using System;
+    /// <summary>
+    /// Carries no data; it marks the end of resizing the window.
+    /// </summary>
+    public class WindowResizeEndedEventArgs : EventArgs
+    {
+    }
+}
