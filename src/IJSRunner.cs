@@ -11,7 +11,8 @@ namespace Smart.Blazor
     /// </summary>
     public interface IJSRunner
     {
-        DotNetObjectReference<T> CreateDotNetObjectRef<T>(T value) where T : class;
+        bool WASM { get; }
+        DotNetObjectReference<BaseComponent> CreateDotNetObjectRef<T>(T value) where T : BaseComponent;
         void DisposeDotNetObjectRef<T>(DotNetObjectReference<T> value) where T : class;
         ValueTask<bool> Initialize(string elementId, string oldId, string mappings, string properties, DotNetObjectReference<BaseComponent> dotNetObject);
         ValueTask<bool> Remove(string elementId);
@@ -60,9 +61,9 @@ namespace Smart.Blazor
                 return this.wasmRuntime != null;
             }
         }
-        public DotNetObjectReference<T> CreateDotNetObjectRef<T>(T value) where T : class
+        public DotNetObjectReference<BaseComponent> CreateDotNetObjectRef<T>(T value) where T : BaseComponent
         {
-            return DotNetObjectReference.Create(value);
+            return DotNetObjectReference.Create<BaseComponent>(value);
         }
         /// <summary>
         /// Null is ignored, so callers may dispose a reference that was never created.

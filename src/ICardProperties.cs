@@ -1,0 +1,7 @@
+namespace Smart.Blazor
+{
+    /// <summary />
+    public interface ICardProperties
+    {
+    }
+}
