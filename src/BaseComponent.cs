@@ -697,7 +697,7 @@ namespace Smart.Blazor
 			var details = JsonSerializer.Deserialize<Dictionary<string, string>>(data);
 			var value = details.GetValueOrDefault("id");
 			var name = details.GetValueOrDefault("name");
-			var eventArg = JsonSerializer.Deserialize<Dictionary<string, Object>>(details.GetValueOrDefault("detail"));			
+			var eventArg = JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(details.GetValueOrDefault("detail"));			
 			var args = new object[eventArg.Count];
 			int i = 0;
 			foreach (String dataObject in eventArg.Keys)
