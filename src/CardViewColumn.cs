@@ -22,6 +22,7 @@ namespace Smart.Blazor
         /// <summary>
         /// Gets/sets the unique element id.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID {
             get {
                 if (this.uid == null)

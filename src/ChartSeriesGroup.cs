@@ -77,6 +77,7 @@ namespace Smart.Blazor
         /// The id is generated lazily once and then kept. Assigning null makes the next read
         /// produce a fresh "Smart"-prefixed id.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID
         {
             get

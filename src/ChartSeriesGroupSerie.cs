@@ -22,6 +22,7 @@ namespace Smart.Blazor
 		/// <summary>
 		/// The property represents a unique identifier of the Web Component.
 		/// </summary>
+		[JsonIgnore]
 		public virtual string UID { get => uid == null ? (uid = ("Smart" + UniqueIDGenerator.Instance.Generate)) : uid; set { uid = value; } }
 
 		/// <summary>

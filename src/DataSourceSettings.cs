@@ -21,6 +21,7 @@ namespace Smart.Blazor
         /// <summary>
         /// Gets/sets the unique element id.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID {
             get {
                 if (this.uid == null)

@@ -15,6 +15,7 @@ namespace Smart.Blazor
     {
         private System.String uid;
 
+        [JsonIgnore]
         public virtual System.String UID
         {
             get

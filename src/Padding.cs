@@ -29,6 +29,7 @@ namespace Smart.Blazor
         /// The id is generated on first read and then kept, so every later read returns the same
         /// "Smart"-prefixed string. Assigning null clears it, and the next read generates a new id.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID
         {
             get
