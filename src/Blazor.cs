@@ -39,8 +39,7 @@ namespace Smart.Blazor
             set
             {
                 // EnumMapping holds both directions in one dictionary: enum to browser string, and
-                // "AccordionExpandMode.<string>" to enum. It is filled in OnAfterRender, so a set
-                // made before the first render takes the else branch.
+                // "AccordionExpandMode.<string>" to enum. It is filled on construction.
                 if(EnumMapping.ContainsKey(value)) {
                     string stringValue = (System.String)EnumMapping[value];
         SetPropertyValue<System.String>("expandMode", stringValue);
@@ -65,6 +64,12 @@ namespace Smart.Blazor
         [Parameter]
         public RenderFragment ChildContent { get; set; }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public Accordion()
+        {
+            AddEnumMapping();
+        }
         protected void AddEnumMapping()
         {
 			// Each Add is guarded because Dictionary.Add throws on a duplicate key. The guards let

@@ -67,8 +67,7 @@ namespace Smart.Blazor
             set
             {
                 // The setter stores the script-side string when a mapping exists. When it does
-                // not, as before the table is filled at first render, it stores the enum value
-                // itself.
+                // not, it stores the enum value itself.
                 if (EnumMapping.ContainsKey(value))
                 {
                     var value0 = (string)EnumMapping[value];
@@ -438,9 +437,7 @@ namespace Smart.Blazor
                     var value = GetPropertyValue<string>("escKeyMode");
                     return (ComboBoxEscKeyMode)EnumMapping[$"ComboBoxEscKeyMode.{value}"];
                 }
-                // The pre-render default key "ComboBoxEscKeyMode.null" is used here, yet
-                // AddEnumMapping never adds a key with that exact spelling.
-                return (ComboBoxEscKeyMode)EnumMapping["ComboBoxEscKeyMode.null"];
+                return (ComboBoxEscKeyMode)EnumMapping["ComboBoxEscKeyMode.none"];
             }
             set
             {
@@ -935,9 +932,7 @@ namespace Smart.Blazor
                     var value = GetPropertyValue<string>("resizeMode");
                     return (ResizeMode)EnumMapping[$"ResizeMode.{value}"];
                 }
-                // The pre-render default key "ResizeMode.null" is used here, yet AddEnumMapping
-                // never adds a key with that exact spelling.
-                return (ResizeMode)EnumMapping["ResizeMode.null"];
+                return (ResizeMode)EnumMapping["ResizeMode.none"];
             }
             set
             {
@@ -1198,6 +1193,12 @@ namespace Smart.Blazor
             }
         }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public ComboBox()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// This fills a two-way table: each enum value maps to its script string, and each
         /// "Type.scriptString" key maps back to the enum value. The ContainsKey guards let the

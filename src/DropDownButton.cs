@@ -78,9 +78,8 @@ namespace Smart.Blazor
             }
             set
             {
-                // EnumMapping only holds these enum keys after AddEnumMapping has run on the first
-                // render. Before that, the enum value itself is stored, and it reaches the client
-                // inside the serialized properties.
+                // A member without a mapping is stored as the enum value itself, and it reaches the
+                // client inside the serialized properties.
                 if (EnumMapping.ContainsKey(value))
                 {
                     // The client gets the lower-case name, for example Left becomes "left", and
@@ -183,8 +182,6 @@ namespace Smart.Blazor
             }
             set
             {
-                // This setter also stores the raw enum until AddEnumMapping has added the enum
-                // keys.
                 if (EnumMapping.ContainsKey(value))
                 {
                     string enumValue = (string)EnumMapping[value];
@@ -393,15 +390,13 @@ namespace Smart.Blazor
         {
             get
             {
-                // Before rendering, the getter looks up "ResizeMode.null". AddEnumMapping adds no
-                // such key, so this lookup works only if that key is already in EnumMapping.
                 if (Rendered)
                 {
                     string value = GetPropertyValue<string>("resizeMode");
                     return (ResizeMode)EnumMapping["ResizeMode." + value];
                 }
 
-                return (ResizeMode)EnumMapping["ResizeMode.null"];
+                return (ResizeMode)EnumMapping["ResizeMode.none"];
             }
             set
             {
@@ -493,6 +488,12 @@ namespace Smart.Blazor
             }
         }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public DropDownButton()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// This fills EnumMapping in both directions for every enum this component uses. An enum
         /// value maps to its client string, and "Type.clientString" maps back to the enum value.

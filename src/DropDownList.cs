@@ -1210,6 +1210,12 @@ namespace Smart.Blazor
 			}
 		}
 
+		// Registered on construction, so enum parameters set before the first render are
+		// stored as the element's strings and the getters find their default keys.
+		public DropDownList()
+		{
+			AddEnumMapping();
+		}
 		/// <summary>
 		/// EnumMapping is reached through BaseComponent rather than through an instance, so it is
 		/// shared. Every entry is guarded with ContainsKey because every instance, and other

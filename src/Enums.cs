@@ -31,4 +31,11 @@ namespace Smart.Blazor
         Hidden,
         Visible
     }
+
+    public enum VerticalAlignment
+    {
+        Top,
+        Center,
+        Bottom
+    }
 }

@@ -214,8 +214,7 @@ namespace Smart.Blazor
               }
               else
               {  
-                // Reached only when the mapping has no entry for this member, which includes every
-                // set made before AddEnumMapping runs on the first render. The raw enum is then
+                // Reached only when the mapping has no entry for this member. The raw enum is then
                 // stored instead of its string.
                 SetPropertyValue<ListBoxDropAction>("dropAction", value);
               }
@@ -816,6 +815,12 @@ namespace Smart.Blazor
         [JsonPropertyName("properties")]
         public Dictionary<string, object> Properties { get; set; }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public ListBox()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Registers each enum member in both directions: member to lowercase string for setters,
         /// and "Type.lowercase" to member for getters. The ContainsKey guards let this run for

@@ -78,6 +78,12 @@ namespace Smart.Blazor
         /// </summary>
         [JsonPropertyName("value"), Parameter]
         public object Value { get => GetPropertyValue<object>("value"); set => SetPropertyValue("value", value); }
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public MenuItemsGroup()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Fills EnumMapping in both directions. The enum value maps to its script name, for
         /// example RadioButton to "radioButton". The string key "MenuCheckMode.radioButton" maps

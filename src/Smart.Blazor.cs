@@ -356,6 +356,12 @@ namespace Smart.Blazor
                 SetPropertyValue<System.Boolean>("wheel", value);
             }
         }
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public Carousel()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// EnumMapping lives on BaseComponent, so every carousel instance fills the same table.
         /// Each entry is guarded with ContainsKey because Dictionary.Add throws on a duplicate key

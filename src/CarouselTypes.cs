@@ -1,0 +1,13 @@
+namespace Smart.Blazor
+{
+    public interface ICarouselProperties
+    {
+    }
+
+    public enum CarouselDisplayMode
+    {
+        Default,
+        Multiple,
+        Threed
+    }
+}

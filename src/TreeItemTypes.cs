@@ -1,0 +1,10 @@
+namespace Smart.Blazor
+{
+    public interface ITreeItemProperties
+    {
+    }
+
+    public interface ITreeItemsGroupProperties
+    {
+    }
+}
