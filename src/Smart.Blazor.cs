@@ -709,6 +709,7 @@ namespace Smart.Blazor
         /// The UID is created lazily, once, as "Smart" plus a generated id, and then kept.
         /// Assigning it explicitly replaces it, including after registration.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID
         {
             get
