@@ -161,11 +161,11 @@ namespace Smart.Blazor
 			set {
 				SetPropertyValue("dataSource", value);
 				// A change handler is attached only when the value is exactly an
-				// ObservableCollection of IEnumerable<dynamic>; any other collection type is sent
+				// ObservableCollection of objects; any other collection type is sent
 				// once and not tracked.
-				if(value is ObservableCollection<IEnumerable<dynamic>>)
+				if(value is ObservableCollection<dynamic>)
 				{
-					((ObservableCollection<IEnumerable<dynamic>>)(object)value).CollectionChanged += (sender, args) =>
+					((ObservableCollection<dynamic>)(object)value).CollectionChanged += (sender, args) =>
 					{
 						// Each collection change resends the whole current DataSource to the
 						// client, not just the changed entries.

@@ -87,9 +87,9 @@ namespace Smart.Blazor
             {
                 SetPropertyValue<IEnumerable<Object>>("dataSource", value);
                 // The handler is attached each time a matching collection is assigned.
-                if (value is ObservableCollection<IEnumerable<Object>>)
+                if (value is ObservableCollection<Object>)
                 {
-                    (value as ObservableCollection<IEnumerable<Object>>).CollectionChanged += delegate(System.Object sender, NotifyCollectionChangedEventArgs args)
+                    (value as ObservableCollection<Object>).CollectionChanged += delegate(System.Object sender, NotifyCollectionChangedEventArgs args)
                     {
                         // On every collection change, the whole current DataSource is pushed to
                         // the element, not just the changed items.

@@ -56,13 +56,19 @@ public class ListBoxTests : WidgetTestContext
     }
 
     [Fact]
-    public void ObservableDataSourcePushesTheWholeListOnEachChange()
+    public void ObservableDataSourcesPushTheWholeListOnEachChange()
     {
         var items = new ObservableCollection<object> { "A" };
-        Render<ListBox>(ps => ps.Add(c => c.DataSource, items));
+        var ids = new[]
+        {
+            Render<ListBox>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId,
+            Render<Accordion>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId,
+            Render<Carousel>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId,
+            Render<Breadcrumb>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId
+        };
 
         items.Add("B");
-        Assert.Equal("[\"A\",\"B\"]", Calls("setPropertyValue").Single(a => (string)a[1] == "dataSource")[2]);
+        Assert.Equal(ids, Calls("setPropertyValue").Where(a => (string)a[1] == "dataSource" && (string)a[2] == "[\"A\",\"B\"]").Select(a => (string)a[0]));
     }
 
     [Fact]
