@@ -24,6 +24,7 @@ namespace Smart.Blazor
         /// The ID is generated lazily on first read and kept afterwards. Assign a custom ID before
         /// anything reads it.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID { get => uid ?? (uid = "Smart" + UniqueIDGenerator.Instance.Generate); set => uid = value; }
         public void Initialize(BaseComponent component)
         {

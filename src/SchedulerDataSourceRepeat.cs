@@ -25,6 +25,7 @@ namespace Smart.Blazor
         /// caller that wants to set its own ID has done so. Setting null makes the next read
         /// generate a fresh one.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID { get => uid ?? (uid = "Smart" + UniqueIDGenerator.Instance.Generate); set => uid = value; }
         public void Initialize(BaseComponent component)
         {

@@ -23,6 +23,7 @@ namespace Smart.Blazor
         /// Lazily generated and cached. Reading UID before setting a custom one fixes the generated
         /// ID.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID { get => uid ?? (uid = "Smart" + UniqueIDGenerator.Instance.Generate); set => uid = value; }
         public void Initialize(BaseComponent component)
         {

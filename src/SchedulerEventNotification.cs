@@ -23,6 +23,7 @@ namespace Smart.Blazor
         /// <summary>
         /// The ID is generated on first read and then cached.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID { get => uid ?? (uid = "Smart" + UniqueIDGenerator.Instance.Generate); set => uid = value; }
         public void Initialize(BaseComponent component)
         {

@@ -22,6 +22,7 @@ namespace Smart.Blazor
         /// <summary>
         /// Lazily generated and then kept; assign a custom ID before the first read.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID { get => uid ?? (uid = "Smart" + UniqueIDGenerator.Instance.Generate); set => uid = value; }
         public void Initialize(BaseComponent component)
         {

@@ -22,6 +22,7 @@ namespace Smart.Blazor
         /// <summary>
         /// The ID is created on first read and cached.
         /// </summary>
+        [JsonIgnore]
         public virtual string UID { get => uid ?? (uid = "Smart" + UniqueIDGenerator.Instance.Generate); set => uid = value; }
         public void Initialize(BaseComponent component)
         {
