@@ -24,6 +24,12 @@ namespace Smart.Blazor
     {
         [JsonPropertyName("properties")]
         public Dictionary<string, object> Properties { get; set; }
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public Kanban()
+        {
+            AddEnumMapping();
+        }
         [Parameter]
         [JsonPropertyName("addNewButton")]
         public bool AddNewButton { get => GetPropertyValue<bool>("addNewButton"); set => SetPropertyValue("addNewButton", value); }
@@ -929,7 +935,7 @@ namespace Smart.Blazor
         /// </summary>
         public void AddFilter(string[] filters)
         {
-            InvokeMethod(ElementId, "addFilter", filters);
+            InvokeMethod(ElementId, "addFilter", new object[] { filters });
         }
         /// <summary>
         /// operatorArg is passed as the widget's second argument. The one-argument overload leaves

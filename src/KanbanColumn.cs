@@ -10,6 +10,7 @@ namespace Smart.Blazor
     public class KanbanColumn : IKanbanColumn, IUtility
     {
         string? uid;
+        [JsonIgnore]
         public virtual string UID
         {
             // The id is created lazily on first read and then kept, so reading UID twice gives the

@@ -9,6 +9,7 @@ namespace Smart.Blazor
     public class KanbanSwimlane : IKanbanSwimlane, IUtility
     {
         string? uid;
+        [JsonIgnore]
         public virtual string UID
         {
             // Same lazy id rule as the other utilities: created once on first read and kept unless

@@ -10,6 +10,7 @@ namespace Smart.Blazor
     public class KanbanUser : IKanbanUser, IUtility
     {
         string? uid;
+        [JsonIgnore]
         public virtual string UID
         {
             // Lazily assigned on first read; assigning UID before Initialize controls the

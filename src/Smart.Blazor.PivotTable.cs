@@ -20,6 +20,12 @@ namespace Smart.Blazor
         /// </summary>
         [System.Text.Json.Serialization.JsonPropertyName("properties")]
         public System.Collections.Generic.Dictionary<string, object> Properties { get; set; }
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public PivotTable()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Sets the ordering of the columns when dragged or reordered(only if the dragging / reordering feature is enabled).
 		/// </summary>
@@ -2209,7 +2215,7 @@ namespace Smart.Blazor
                 // The CascadingValue type argument is inferred from the value passed in, so the
                 // helper works for any value type.
                 __builder.OpenComponent<global::Microsoft.AspNetCore.Components.CascadingValue<_TValue>>(seq);
-                __builder.AddAttribute(__seq0, "IsFixed", __arg0);
+                __builder.AddAttribute(__seq0, "Value", __arg0);
                 __builder.AddAttribute(__seq1, "ChildContent", __arg1);
                 __builder.CloseComponent();
             }

@@ -23,6 +23,12 @@ namespace Smart.Blazor
     {
         [System.Text.Json.Serialization.JsonPropertyName("properties")]
         public System.Collections.Generic.Dictionary<string, object> Properties { get; set; }
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public QueryBuilder()
+        {
+            AddEnumMapping();
+        }
 
         [Parameter]
         [System.Text.Json.Serialization.JsonPropertyName("allowDrag")]
