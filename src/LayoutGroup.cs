@@ -155,6 +155,13 @@ namespace Smart.Blazor
             }
         }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public LayoutGroup()
+        {
+            AddEnumMapping();
+        }
+
         /// <summary>
         /// EnumMapping holds both directions in one dictionary: enum to script string for setters,
         /// and prefixed string to enum for getters. Each key is checked first because Add throws on

@@ -116,7 +116,7 @@ namespace Smart.Blazor
                                 return (MultiColumnFilterPanelOperator) EnumMapping[$"MultiColumnFilterPanelOperator.{_prop}"]; 
             
                             } else { 
-                                return (MultiColumnFilterPanelOperator) BaseComponent.EnumMapping[$"MultiColumnFilterPanelOperator.false"]; 
+                                return (MultiColumnFilterPanelOperator) BaseComponent.EnumMapping[$"MultiColumnFilterPanelOperator.and"]; 
             } 
             } 
             set { 
@@ -174,6 +174,13 @@ namespace Smart.Blazor
         SetPropertyValue("value", value);
             } 
         }
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public MultiColumnFilterPanel()
+        {
+            AddEnumMapping();
+        }
+
         /// <summary>
         /// Each value is stored both ways: enum to script string for setters, and
         /// "Type.scriptString" to enum for getters.

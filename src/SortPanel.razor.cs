@@ -126,6 +126,13 @@ namespace Smart.Blazor
         }
 
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public SortPanel()
+        {
+            AddEnumMapping();
+        }
+
         /// <summary>
         /// Adds both lookup directions for the close-button position; existing keys are skipped, so
         /// repeated calls are harmless.

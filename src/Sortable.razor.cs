@@ -186,6 +186,13 @@ namespace Smart.Blazor
         }
 
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public Sortable()
+        {
+            AddEnumMapping();
+        }
+
         /// <summary>
         /// Fills EnumMapping in both directions: enum to widget string for setters, and
         /// "Type.lowercase" string to enum for getters. Each key is checked first, so calling this

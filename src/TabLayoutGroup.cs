@@ -1,5 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
+using Microsoft.JSInterop;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Serialization;
@@ -181,6 +182,13 @@ namespace Smart.Blazor
             {
                  this.SetPropertyValue<bool>("unfocusable", value);
             }
+        }
+
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public TabLayoutGroup()
+        {
+            AddEnumMapping();
         }
 
         protected void AddEnumMapping()

@@ -1,0 +1,12 @@
+namespace Smart.Blazor
+{
+    public interface ILayoutGroupProperties
+    {
+    }
+
+    public enum LayoutGroupOrientation
+    {
+        Horizontal,
+        Vertical
+    }
+}

@@ -1,0 +1,12 @@
+namespace Smart.Blazor
+{
+    public interface ISortPanelProperties
+    {
+    }
+
+    public enum SortPanelCloseButtonPosition
+    {
+        Left,
+        Right
+    }
+}

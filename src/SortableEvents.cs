@@ -1,0 +1,4 @@
+namespace Smart.Blazor
+{
+    public delegate void SortableDragEndedEventHandler(object sender, SortableDragEndedEventArgs args);
+}
