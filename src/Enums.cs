@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace Smart.Blazor
 {
     /// <summary>Where a drop down's button stands.</summary>
@@ -32,10 +34,19 @@ namespace Smart.Blazor
         Visible
     }
 
+    [JsonConverter(typeof(JsonStringEnumConverter))]
     public enum VerticalAlignment
     {
         Top,
         Center,
         Bottom
+    }
+
+    [JsonConverter(typeof(JsonStringEnumConverter))]
+    public enum LayoutPosition
+    {
+        Near,
+        Far,
+        Both
     }
 }
