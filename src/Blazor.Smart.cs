@@ -310,6 +310,12 @@ namespace Smart.Blazor
             set { SetPropertyValue("value", value); }
         }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public MultiComboInput()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Each enum value is added twice, enum to string for the setters and prefixed string to
         /// enum for the getters. The ContainsKey checks make repeated calls harmless, because
@@ -519,7 +525,7 @@ namespace Smart.Blazor
 
                 // The options are serialized only after InitializeStorages has run, so the nested
                 // utilities are bound to this component when the browser element receives them.
-                var options = System.Text.Json.JsonSerializer.Serialize(properties, null);
+                var options = System.Text.Json.JsonSerializer.Serialize(properties);
     
                 // The enum table passed here is the inverse of the pairs added in AddEnumMapping;
                 // adding an enum member means updating both, or the browser side and the getters

@@ -466,6 +466,12 @@ public class Input : BaseComponent, IInputProperties
         }
     }
 
+    // Registered on construction, so enum parameters set before the first render are
+    // stored as the element's strings and the getters find their default keys.
+    public Input()
+    {
+        AddEnumMapping();
+    }
     /// <summary>
     /// This fills a two-way table. Each enum member maps to its client string, and each
     /// "EnumType.clientString" key maps back to the member. The property getters rely on the

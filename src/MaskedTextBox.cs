@@ -358,6 +358,12 @@ namespace Smart.Blazor
         }
         
 
+       // Registered on construction, so enum parameters set before the first render are
+       // stored as the element's strings and the getters find their default keys.
+       public MaskedTextBox()
+       {
+           AddEnumMapping();
+       }
        /// <summary>
        /// Fills EnumMapping in both directions: enum value to camel-case text for setters, and
        /// "Type.camelText" to enum value for getters. Getters need both entries of a pair.

@@ -210,6 +210,12 @@ namespace Smart.Blazor
         [JsonPropertyName("value")]
         public string Value { get { return GetPropertyValue<string>("value"); } set { SetPropertyValue("value", value); } }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public PasswordTextBox()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Fills the shared EnumMapping in both directions: each enum value maps to its script
         /// string, and "TypeName.scriptString" maps back to the enum value. Each entry is guarded

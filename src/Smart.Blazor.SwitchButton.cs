@@ -485,6 +485,12 @@ namespace Smart.Blazor
             }
         }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public SwitchButton()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Fills the shared EnumMapping with both directions for every enum used by this control.
         /// Each Add is guarded by ContainsKey because Dictionary.Add throws on a duplicate key and

@@ -10,7 +10,7 @@ namespace Smart.Blazor
     using System.Text.Json;
     using System.Text.Json.Serialization;
     /// <summary>
-    /// jqxValidator is a special element designed to validate user input data of <input/> or <textarea/> type.
+    /// The validator is a special element designed to validate user input data of <input/> or <textarea/> type.
     /// </summary>
     public class Validator : BaseComponent, IValidatorProperties
     {
@@ -138,6 +138,12 @@ namespace Smart.Blazor
             }
         }
     
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public Validator()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Registers both directions: each enum member maps to its string, and the key
         /// "ValidatorRuleType.x" maps back to the member. The ContainsKey checks keep repeated
@@ -319,6 +325,10 @@ namespace Smart.Blazor
                 // oldId is passed alongside the current ElementId.
                 JSRunner.Initialize(ElementId, oldId, serializationOptions, jsonOptions, thisRef);
                 JSRunner.AddEventHandler(ElementId, "resize", "ResizeHandler", thisRef);
+                if (OnValidationChange.HasDelegate)
+                {
+                    JSRunner.AddEventHandler(ElementId, "validationChange", "ValidationChangeHandler", thisRef);
+                }
             }
         }
 
@@ -329,7 +339,7 @@ namespace Smart.Blazor
         public Action<Validator> OnReady { get; set; }
             
         /// <summary>
-        /// Called from the browser once the jqxValidator is attached in the HTML DOM tree
+        /// Called from the browser once the validator element is attached in the HTML DOM tree
         /// </summary>
         [JSInvokable("OnComponentReady")]
         public void OnComponentReady()
@@ -337,6 +347,10 @@ namespace Smart.Blazor
             // Invoked from JavaScript through the object reference passed in OnAfterRender.
             this.OnReady?.Invoke(this);
             var thisRef = JSRunner.CreateDotNetObjectRef<BaseComponent>(this);
+            if (ValidationChanged != null)
+            {
+                JSRunner.AddEventHandler(ElementId, "validationChange", "ValidationChangeHandler", thisRef);
+            }
         }
 
         protected override void OnInitialized()
@@ -385,10 +399,35 @@ namespace Smart.Blazor
         /// <summary>
         /// Performs validation and returns a promise as an argument of the callback function.
         /// </summary>
-        public void Validate(Action<Object> result)
+        public async void Validate(Action<Object> result)
         {
             // The callback receives the validation result from the element.
-            InvokeMethod(ElementId, "validate", new object[]{result});
+            result(await InvokeGetMethod<Object>(ElementId, "validate", new object[]{}));
+        }
+
+        /// <summary>
+        /// Raised when the validation state of the validated inputs changes.
+        /// </summary>
+        public event ValidatorValidationChangedEventHandler ValidationChanged;
+        [Parameter]
+        public EventCallback<Event> OnValidationChange { get; set; }
+        [JSInvokable("ValidationChangeHandler")]
+        public async void ValidationChangeHandler(string args)
+        {
+            var newEvent = JsonSerializer.Deserialize<Event>(args);
+            if (newEvent.ContainsKey("detail"))
+            {
+                var detail = Newtonsoft.Json.JsonConvert.DeserializeObject<ValidatorValidationChangeEventDetail>(JsonSerializer.Serialize(newEvent["detail"]));
+                newEvent["Detail"] = detail;
+                if (ValidationChanged != null)
+                {
+                    ValidationChanged(this, new ValidatorValidationChangedEventArgs() { Result = detail.Result });
+                }
+            }
+            if (OnValidationChange.HasDelegate)
+            {
+                await OnValidationChange.InvokeAsync(newEvent);
+            }
         }
 
         /// <summary>
@@ -396,7 +435,7 @@ namespace Smart.Blazor
         /// </summary>
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
-            builder.OpenElement(0, "jqxValidator");
+            builder.OpenElement(0, "smart-validator");
             builder.AddAttribute(1, "onkeydown", EventCallback.Factory.Create<KeyboardEventArgs>(this, OnKeyDownHandler));
             builder.AddAttribute(2, "onkeyup", EventCallback.Factory.Create<KeyboardEventArgs>(this, OnKeyUpHandler));
             builder.AddAttribute(3, "onkeypress", EventCallback.Factory.Create<KeyboardEventArgs>(this, OnKeyPressHandler));

@@ -217,6 +217,12 @@ namespace Smart.Blazor
             }
         }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public TimePicker()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Builds a two-way table for each enum member: member to browser string, and
         /// "EnumName.browserString" to member. Each Add is guarded, so calling this again on every

@@ -316,6 +316,12 @@ namespace Smart.Blazor
         [Parameter]
         public EventCallback<Event> OnChange { get; set; }
 
+        // Registered on construction, so enum parameters set before the first render are
+        // stored as the element's strings and the getters find their default keys.
+        public MultiInput()
+        {
+            AddEnumMapping();
+        }
         /// <summary>
         /// Fills EnumMapping in both directions. Each enum value maps to its client string, and
         /// "Type.clientString" maps back to the enum. The setters use the first direction and the

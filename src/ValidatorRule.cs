@@ -16,6 +16,7 @@ namespace Smart.Blazor
         /// as the callback registry key and inside the handler strings. Setting it after Initialize
         /// or after a handler is assigned breaks that link.
         /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
         public virtual string UID { get { if (uid == null) uid = "Smart" + UniqueIDGenerator.Instance.Generate; return uid; } set { uid = value; } }
         public void Initialize(BaseComponent component)
         {

@@ -17,7 +17,8 @@
         'smart-password-input', 'smart-password-text-box', 'smart-pivot-table',
         'smart-query-builder', 'smart-scheduler', 'smart-sort-panel', 'smart-sortable',
         'smart-switch-button', 'smart-tab-item', 'smart-tab-items-group',
-        'smart-tab-layout-group', 'smart-time-picker', 'smart-tree-item', 'smart-tree-items-group'
+        'smart-tab-layout-group', 'smart-time-picker', 'smart-tree-item', 'smart-tree-items-group',
+        'smart-validator'
     ];
 
     // The methods the components invoke (InvokeMethod / InvokeGetMethod), on every tag.

@@ -1,0 +1,4 @@
+namespace Smart.Blazor
+{
+    public delegate void MultiComboInputChangedEventHandler(object sender, MultiComboInputChangedEventArgs args);
+}

@@ -1,0 +1,4 @@
+namespace Smart.Blazor
+{
+    public delegate void MultiInputChangedEventHandler(object sender, MultiInputChangedEventArgs args);
+}

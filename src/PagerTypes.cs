@@ -1,0 +1,6 @@
+namespace Smart.Blazor
+{
+    public enum PagerAutoEllipsis
+    {
+    }
+}
