@@ -13,7 +13,7 @@ namespace Smart.Blazor
     public abstract class SettingsObject : IUtility
     {
         [JsonPropertyName("properties")]
-        public Dictionary<string, object> Properties { get; set; }
+        public Dictionary<string, object> Properties { get; set; } = new Dictionary<string, object>();
 
         private string uid;
 
