@@ -64,8 +64,8 @@ namespace Smart.Blazor
                 return (MaskedTextBoxCutCopyMaskFormat)EnumMapping["MaskedTextBoxCutCopyMaskFormat." + value];
             }
             set {
-                // EnumMapping holds entries only after AddEnumMapping has run. A value set before
-                // that is stored as the enum itself, not as its string form.
+                // EnumMapping is filled on construction, so a mapped value is stored as its string
+                // form; a value without a mapping is stored as the enum itself.
                 if (EnumMapping.ContainsKey(value)) {
                     string stringValue = (string)EnumMapping[value];
                     SetPropertyValue<string>("cutCopyMaskFormat", stringValue);
@@ -230,7 +230,7 @@ namespace Smart.Blazor
                 return (MaskedTextBoxTextMaskFormat)EnumMapping["MaskedTextBoxTextMaskFormat." + value];
             }
             set {
-                // Values set before AddEnumMapping has run are stored as the enum, not as text.
+                // A value without a mapping is stored as the enum, not as text.
                 if (EnumMapping.ContainsKey(value)) {
                     string stringValue = (string)EnumMapping[value];
                     SetPropertyValue<string>("textMaskFormat", stringValue);

@@ -91,8 +91,7 @@ namespace Smart.Blazor
             set
             {
                 // When the enum already has a mapping, its client string (for example "right") is
-                // stored. Otherwise the raw enum value is stored, which can happen before
-                // AddEnumMapping has run.
+                // stored. Otherwise the raw enum value is stored.
                 if (EnumMapping.ContainsKey(value))
                 {
                     string renderValue = (string)EnumMapping[value];

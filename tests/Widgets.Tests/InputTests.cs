@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using Bunit;
 using Smart.Blazor;
 using Xunit;
@@ -102,5 +103,20 @@ public class InputTests : WidgetTestContext
         });
         Assert.Equal(new[] { "input", "masked", "password", "combo", "switch", "validator" }, received);
         Assert.Equal(0, raised);
+    }
+
+    [Fact]
+    public void ObservableDataSourcesPushTheWholeListOnEachChange()
+    {
+        var items = new ObservableCollection<object> { "A" };
+        var ids = new[]
+        {
+            Render<Input>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId,
+            Render<MultiInput>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId,
+            Render<MultiComboInput>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId
+        };
+
+        items.Add("B");
+        Assert.Equal(ids, Calls("setPropertyValue").Where(a => (string)a[1] == "dataSource" && (string)a[2] == "[\"A\",\"B\"]").Select(a => (string)a[0]));
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using System.Text.Json;
 using Bunit;
 using Smart.Blazor;
@@ -54,5 +55,19 @@ public class ValidatorTests : WidgetTestContext
         await cut.InvokeAsync(() => cut.Instance.ValidationChangeHandler("{\"type\":\"validationChange\",\"detail\":{\"result\":{\"isValid\":false}}}"));
         Assert.Contains("isValid", changed.Result.ToString());
         Assert.IsType<ValidatorValidationChangeEventDetail>(received["Detail"]);
+    }
+
+    [Fact]
+    public void ObservableRulesResendAllRulesOnAddAndForwardEachRulesChanges()
+    {
+        var first = new ValidatorRule { Input = "#name" };
+        var rules = new ObservableCollection<ValidatorRule> { first };
+        var cut = Render<Validator>(ps => ps.Add(c => c.Rules, rules));
+
+        first.Message = "Required";
+        Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "rules.0.message" && (string)a[2] == "\"Required\"");
+        rules.Add(new ValidatorRule { Input = "#zip", Type = ValidatorRuleType.ZipCode });
+        var sent = (string)Calls("setPropertyValue").Last(a => (string)a[1] == "rules")[2];
+        Assert.Equal("[{\"properties\":{\"input\":\"#name\",\"message\":\"Required\"}},{\"properties\":{\"input\":\"#zip\",\"type\":\"ZipCode\"}}]", sent);
     }
 }
