@@ -34,7 +34,7 @@ namespace Smart.Blazor
         Visible
     }
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum VerticalAlignment
     {
         Top,
@@ -42,7 +42,7 @@ namespace Smart.Blazor
         Bottom
     }
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum LayoutPosition
     {
         Near,

@@ -33,7 +33,7 @@ namespace Smart.Blazor
     /// Held by a column (a settings object), so it is written by member name ("Horizontal"), which
     /// the script glue maps to the widget's text through the board's mapping table.
     /// </summary>
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum KanbanColumnOrientation
     {
         Vertical,

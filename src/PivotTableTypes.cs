@@ -27,7 +27,7 @@ namespace Smart.Blazor
     // Enums held by the settings objects are written by member name ("Sum"), which the script
     // glue maps to the widget's text through the component's mapping table.
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum PivotTableColumnAlign
     {
         Center,
@@ -35,7 +35,7 @@ namespace Smart.Blazor
         Right
     }
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum PivotTableColumnDataType
     {
         Boolean,
@@ -44,7 +44,7 @@ namespace Smart.Blazor
         String
     }
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum PivotTableColumnSummary
     {
         Avg,
@@ -66,7 +66,7 @@ namespace Smart.Blazor
         Far
     }
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum PivotTableConditionalFormattingCondition
     {
         Between,
@@ -76,7 +76,7 @@ namespace Smart.Blazor
         NotEqual
     }
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum PivotTableConditionalFormattingFontFamily
     {
         ThedefaultfontFamilyassetinCSS,
@@ -87,7 +87,7 @@ namespace Smart.Blazor
         Verdana
     }
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum PivotTableConditionalFormattingFontSize
     {
         Eightpx,

@@ -18,7 +18,7 @@ namespace Smart.Blazor
     /// What a validator rule checks. Written by member name, so the glue maps it to the
     /// element's text.
     /// </summary>
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(EnumMemberConverter))]
     public enum ValidatorRuleType
     {
         Compare,

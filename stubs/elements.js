@@ -6,8 +6,7 @@
 (function () {
     'use strict';
 
-    // The tags the components render (BuildRenderTree and the .razor files). smart-grid and
-    // smart-scheduler are the tags of the Grid and the Scheduler, whose render is written later.
+    // The tags the components render (BuildRenderTree and the .razor files).
     const tags = [
         'smart-accordion', 'smart-breadcrumb', 'smart-card', 'smart-carousel', 'smart-combo-box',
         'smart-drop-down-button', 'smart-drop-down-list', 'smart-grid', 'smart-input',

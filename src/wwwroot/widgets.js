@@ -11,9 +11,6 @@
 
     // A callback of a settings object arrives as "SmartUID|HandlerName".
     const CALLBACK = /^(Smart[A-Za-z0-9_-]*)\|([A-Za-z_][A-Za-z0-9_]*)$/;
-    // An enum member sent by its name only ("Row", "DblClick"), as System.Text.Json writes it
-    // with a string enum converter; without one it writes a number, which no mapping can name.
-    const MEMBER = /^[A-Z][A-Za-z0-9_]*$/;
 
     function element(id) {
         return id && typeof document !== 'undefined' ? document.getElementById(id) : null;
@@ -21,7 +18,7 @@
 
     function entry(id) {
         if (!registry[id]) {
-            registry[id] = { ref: null, mappings: parseMappings(''), events: {}, callbacks: {} };
+            registry[id] = { ref: null, mappings: {}, events: {}, callbacks: {} };
         }
         return registry[id];
     }
@@ -75,31 +72,11 @@
         return v === undefined ? null : v;
     }
 
-    // Reads the mapping text {"EnumType.Member": "text"} and indexes its keys by member name,
-    // for members that arrive without their type name.
-    function parseMappings(text) {
-        const byKey = text ? JSON.parse(text) || {} : {};
-        const byMember = {};
-        for (const key of Object.keys(byKey)) {
-            const member = key.slice(key.lastIndexOf('.') + 1);
-            (byMember[member] = byMember[member] || []).push(key);
-        }
-        return { byKey, byMember };
-    }
-
-    // Gives the widget's text for an enum member. "EnumType.Member" is looked up as it is, at
-    // any level. A bare "Member" is mapped only inside settings objects: the one text all its
-    // keys agree on, else the key whose type name ends with the property name ("mode" ->
-    // "GridEditingMode.Row"). Any other string is kept.
-    function mapEnum(value, mappings, property, inSettings) {
-        const byKey = mappings.byKey;
-        if (Object.prototype.hasOwnProperty.call(byKey, value)) return byKey[value];
-        const keys = inSettings && MEMBER.test(value) && mappings.byMember[value];
-        if (!keys) return value;
-        if (keys.every(key => byKey[key] === byKey[keys[0]])) return byKey[keys[0]];
-        const type = property ? property.charAt(0).toUpperCase() + property.slice(1) + '.' : null;
-        const match = type && keys.find(key => key.endsWith(type + value));
-        return match ? byKey[match] : value;
+    // Gives the widget's text for an enum member: settings objects write theirs as
+    // "EnumType.Member" (EnumMemberConverter), the key of the mapping text
+    // {"EnumType.Member": "text"}. Any other string is kept.
+    function mapEnum(value, mappings) {
+        return Object.prototype.hasOwnProperty.call(mappings, value) ? mappings[value] : value;
     }
 
     // A callback of a settings object: the widget's arguments reach
@@ -116,16 +93,14 @@
 
     // Turns a value from C# into what the element takes: a settings object
     // ({"properties": {...}}) gives its inner object, a "SmartUID|Handler" string a function,
-    // an enum member its mapped text; arrays and objects are converted item by item. inSettings
-    // is true only for the direct members of a settings object (and their array items), so data
-    // held deeper, such as rows, keeps strings like "None" as they are.
-    function convert(value, state, property, inSettings) {
+    // an enum member its mapped text; arrays and objects are converted item by item.
+    function convert(value, state) {
         if (typeof value === 'string') {
             const callback = CALLBACK.exec(value);
             if (callback) return customCallback(state.ref, callback[1], callback[2]);
-            return mapEnum(value, state.mappings, property, inSettings);
+            return mapEnum(value, state.mappings);
         }
-        if (Array.isArray(value)) return value.map(item => convert(item, state, property, inSettings));
+        if (Array.isArray(value)) return value.map(item => convert(item, state));
         if (value === null || typeof value !== 'object') return value;
         const keys = Object.keys(value);
         const settings = keys.length === 1 && keys[0] === 'properties' &&
@@ -133,7 +108,7 @@
         const source = settings ? value.properties || {} : value;
         const result = {};
         for (const key of Object.keys(source)) {
-            result[key] = convert(source[key], state, key, settings);
+            result[key] = convert(source[key], state);
         }
         return result;
     }
@@ -163,12 +138,12 @@
             if (!el) return false;
             const state = entry(id);
             state.ref = ref;
-            state.mappings = parseMappings(mappings);
+            state.mappings = mappings ? JSON.parse(mappings) || {} : {};
             const properties = propertiesJson ? JSON.parse(propertiesJson) || {} : {};
             for (const name of Object.keys(properties)) {
                 // The element already has its id from the render; an empty Id must not clear it.
                 if (name === 'id') continue;
-                el[name] = convert(properties[name], state, name, false);
+                el[name] = convert(properties[name], state);
             }
             invoke(ref, 'OnComponentReady');
             return true;
@@ -269,9 +244,7 @@
             const state = entry(id);
             const parts = name.indexOf('.') >= 0 ? name.split('.') : name.split('_');
             const last = parts.pop();
-            // Forwarded inner changes come already mapped by C# (EnumMapping); only a whole
-            // settings object set here gets its bare enum members mapped.
-            const value = convert(json === undefined ? null : JSON.parse(json), state, last, false);
+            const value = convert(json === undefined ? null : JSON.parse(json), state);
             let target = el;
             for (const part of parts) {
                 if (target[part] === null || target[part] === undefined) target[part] = {};
@@ -302,7 +275,7 @@
             const el = element(id);
             if (!el || typeof el[name] !== 'function') return null;
             const parsed = argsJson ? JSON.parse(argsJson) : [];
-            const args = convert(Array.isArray(parsed) ? parsed : [parsed], entry(id), name, false);
+            const args = convert(Array.isArray(parsed) ? parsed : [parsed], entry(id));
             const result = el[name](...args);
             if (result && typeof result.then === 'function') return Promise.resolve(result).then(answer);
             return answer(result);

@@ -57,7 +57,7 @@ public class GridTests : WidgetTestContext
         Assert.Contains("\"paging\":{\"properties\":{\"enabled\":true}}", properties);
         Assert.Contains("\"scrolling\":\"virtual\"", properties);
         Assert.Contains("\"label\":\"Age\",\"dataField\":\"age\"", properties);
-        Assert.Contains("\"cellsAlign\":\"Center\"", properties);
+        Assert.Contains("\"cellsAlign\":\"HorizontalAlignment.Center\"", properties);
         Assert.Contains("\"dataSource\":[{\"name\":\"Ann\",\"age\":30},{\"name\":\"Bob\",\"age\":41}]", properties);
         Assert.Contains(Calls("addEventHandler"), a => (string)a[1] == "rowClick" && (string)a[2] == "RowClickHandler");
         Assert.Contains(Calls("addCallbackHandler"), a => (string)a[1] == "onCellRender" && (string)a[2] == "OnCellRenderFuncHandler");
@@ -154,7 +154,7 @@ public class GridTests : WidgetTestContext
         var cut = Render<Grid>(ps => ps.Add(g => g.Editing, editing).Add(g => g.DataSourceSettings, new GridDataSourceSettings { KeyDataField = "id" }));
 
         var properties = InitProperties(cut.Instance.ElementId);
-        Assert.Contains("\"editing\":{\"properties\":{\"enabled\":true,\"mode\":\"Row\"}}", properties);
+        Assert.Contains("\"editing\":{\"properties\":{\"enabled\":true,\"mode\":\"GridEditingMode.Row\"}}", properties);
         Assert.Contains("\"dataSourceSettings\":{\"properties\":{\"keyDataField\":\"id\"}}", properties);
 
         editing.Action = GridEditingAction.DblClick;

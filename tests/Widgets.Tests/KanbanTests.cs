@@ -28,7 +28,7 @@ public class KanbanTests : WidgetTestContext
         Assert.StartsWith("You are using a Trial version", element.GetAttribute("title"));
         var properties = InitProperties(element.Id);
         Assert.Contains("\"status\":\"toDo\"", properties);
-        Assert.Contains("\"columns\":[{\"properties\":{\"dataField\":\"toDo\",\"label\":\"To do\",\"orientation\":\"Horizontal\"}}]", properties);
+        Assert.Contains("\"columns\":[{\"properties\":{\"dataField\":\"toDo\",\"label\":\"To do\",\"orientation\":\"KanbanColumnOrientation.Horizontal\"}}]", properties);
         Assert.Contains("\"swimlanes\":[{\"properties\":{\"dataField\":\"a\",\"label\":\"Team A\"}}]", properties);
         Assert.Contains("\"users\":[{\"properties\":{\"id\":7,\"name\":\"Ann\"}}]", properties);
         Assert.Contains("\"headerPosition\":\"top\"", properties);

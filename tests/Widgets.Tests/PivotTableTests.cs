@@ -31,7 +31,7 @@ public class PivotTableTests : WidgetTestContext
         Assert.Equal("Inside", element.QuerySelector("p").TextContent);
         var properties = InitProperties(element.Id);
         Assert.Contains("\"dataSource\":[{\"country\":\"DE\",\"sales\":3}]", properties);
-        Assert.Contains("\"columns\":[{\"properties\":{\"dataField\":\"sales\",\"label\":\"Sales\",\"summary\":\"Sum\"}}]", properties);
+        Assert.Contains("\"columns\":[{\"properties\":{\"dataField\":\"sales\",\"label\":\"Sales\",\"summary\":\"PivotTableColumnSummary.Sum\"}}]", properties);
         Assert.Contains("\"designerPosition\":\"near\"", properties);
         Assert.Contains("\"PivotTableColumnSummary.Sum\":\"sum\"", (string)Calls("initComponent").Single()[2]);
         Assert.Contains(Calls("addCallbackHandler"), a => (string)a[1] == "drillDownTableInit" && (string)a[2] == "DrillDownTableInitFuncHandler");
@@ -65,6 +65,6 @@ public class PivotTableTests : WidgetTestContext
 
         rules.Add(new PivotTableConditionalFormatting { Column = "sales", FontSize = PivotTableConditionalFormattingFontSize.Sixteenpx });
         Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "conditionalFormatting"
-            && (string)a[2] == "[{\"properties\":{\"column\":\"sales\",\"fontSize\":\"Sixteenpx\"}}]");
+            && (string)a[2] == "[{\"properties\":{\"column\":\"sales\",\"fontSize\":\"PivotTableConditionalFormattingFontSize.Sixteenpx\"}}]");
     }
 }

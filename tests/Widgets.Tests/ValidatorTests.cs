@@ -29,7 +29,7 @@ public class ValidatorTests : WidgetTestContext
         var init = Calls("initComponent").Single();
         Assert.Contains("\"ValidatorRuleType.Email\":\"email\"", (string)init[2]);
         Assert.Contains("\"validationSummarySelector\":\"#summary\"", (string)init[3]);
-        Assert.Contains($"\"rules\":[{{\"properties\":{{\"input\":\"#email\",\"type\":\"Email\",\"message\":\"Not an e-mail\",\"validationCallback\":\"{rule.UID}|ValidationCallbackHandler\"}}}}]", (string)init[3]);
+        Assert.Contains($"\"rules\":[{{\"properties\":{{\"input\":\"#email\",\"type\":\"ValidatorRuleType.Email\",\"message\":\"Not an e-mail\",\"validationCallback\":\"{rule.UID}|ValidationCallbackHandler\"}}}}]", (string)init[3]);
 
         cut.Instance.OnComponentReady();
         Assert.Same(cut.Instance, ready);
@@ -68,6 +68,6 @@ public class ValidatorTests : WidgetTestContext
         Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "rules.0.message" && (string)a[2] == "\"Required\"");
         rules.Add(new ValidatorRule { Input = "#zip", Type = ValidatorRuleType.ZipCode });
         var sent = (string)Calls("setPropertyValue").Last(a => (string)a[1] == "rules")[2];
-        Assert.Equal("[{\"properties\":{\"input\":\"#name\",\"message\":\"Required\"}},{\"properties\":{\"input\":\"#zip\",\"type\":\"ZipCode\"}}]", sent);
+        Assert.Equal("[{\"properties\":{\"input\":\"#name\",\"message\":\"Required\"}},{\"properties\":{\"input\":\"#zip\",\"type\":\"ValidatorRuleType.ZipCode\"}}]", sent);
     }
 }

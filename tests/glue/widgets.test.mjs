@@ -96,7 +96,7 @@ test('"UID|Handler" becomes a function that reaches OnCustomCallback and answers
     assert.deepEqual(Object.entries(JSON.parse(message.detail)), [['arg0', 3.5], ['arg1', { a: 1 }], ['arg2', 'x']]);
 });
 
-test('enum mappings: "Type.Member" anywhere, bare members inside settings objects', () => {
+test('enum mappings: "Type.Member" anywhere; other strings kept', () => {
     const el = add('Smart4');
     const mappings = JSON.stringify({
         'GridEditingMode.Row': 'row', 'GridEditingMode.Cell': 'cell',
@@ -105,12 +105,12 @@ test('enum mappings: "Type.Member" anywhere, bare members inside settings object
     const props = {
         scrolling: 'Scrolling.Virtual',
         title: 'Cell',
-        editing: { properties: { mode: 'Row', action: 'Row', sortOrder: 'GridColumnSortOrder.Null', other: 'Cell', label: 'Hello', data: [{ kind: 'Cell' }] } }
+        editing: { properties: { mode: 'GridEditingMode.Row', action: 'GridEditingAction.Row', sortOrder: 'GridColumnSortOrder.Null', label: 'Row', data: [{ kind: 'GridEditingMode.Cell' }] } }
     };
     smartBlazor.initComponent('Smart4', '', mappings, JSON.stringify(props), fakeRef());
     assert.equal(el.scrolling, 'virtual');
     assert.equal(el.title, 'Cell');
-    assert.deepEqual(el.editing, { mode: 'row', action: 'row-action', sortOrder: null, other: 'cell', label: 'Hello', data: [{ kind: 'Cell' }] });
+    assert.deepEqual(el.editing, { mode: 'row', action: 'row-action', sortOrder: null, label: 'Row', data: [{ kind: 'cell' }] });
 });
 
 test('setPropertyValue: plain names, "a_b", "a_b_c" and "rows.3.name" paths', () => {
@@ -124,7 +124,7 @@ test('setPropertyValue: plain names, "a_b", "a_b_c" and "rows.3.name" paths', ()
     smartBlazor.setPropertyValue('Smart5', 'editing_mode', '"row"');
     smartBlazor.setPropertyValue('Smart5', 'rows.3.name', '"new"');
     smartBlazor.setPropertyValue('Smart5', 'rows.1.first_name', '"One"');
-    smartBlazor.setPropertyValue('Smart5', 'sorting', '{"properties":{"enabled":true,"mode":"One"}}');
+    smartBlazor.setPropertyValue('Smart5', 'sorting', '{"properties":{"enabled":true,"mode":"GridSortingMode.One"}}');
     smartBlazor.setPropertyValue('Smart5', 'column_formatFunction', '"Smart7|FormatFunctionHandler"');
     assert.equal(el.theme, 'dark');
     assert.deepEqual(el.paging, { pageSize: 10 });
