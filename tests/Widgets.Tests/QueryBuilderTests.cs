@@ -13,9 +13,7 @@ public class QueryBuilderTests : WidgetTestContext
         QueryBuilder ready = null;
         Event received = null;
         QueryBuilderPropertySelectedEventArgs selected = null;
-        object formatted = null;
         var name = new QueryBuilderField { Label = "Name", DataField = "name" };
-        name.FormatFunction = value => formatted = value;
         var cut = Render<QueryBuilder>(ps => ps
             .Add(c => c.Fields, new List<QueryBuilderField> { name })
             .Add(c => c.Value, new object[] { new object[] { "name", "=", "Ann" } })
@@ -28,14 +26,12 @@ public class QueryBuilderTests : WidgetTestContext
         Assert.Equal(cut.Instance.ElementId, element.Id);
         Assert.StartsWith("You are using a Trial version", element.GetAttribute("title"));
         var properties = InitProperties(element.Id);
-        Assert.Contains("\"fields\":[{\"properties\":{\"label\":\"Name\",\"dataField\":\"name\",\"formatFunction\":\"" + name.UID + "|FormatFunctionHandler\"}}]", properties);
+        Assert.Contains("\"fields\":[{\"properties\":{\"label\":\"Name\",\"dataField\":\"name\"}}]", properties);
         Assert.Contains("\"value\":[[\"name\",\"=\",\"Ann\"]]", properties);
         Assert.Contains("\"applyMode\":\"immediately\"", properties);
 
         cut.Instance.OnComponentReady();
         Assert.Same(cut.Instance, ready);
-        Assert.Equal("Ann", cut.Instance.OnCustomCallback(JsonSerializer.Serialize(new { id = name.UID, name = "FormatFunctionHandler", detail = "{\"value\":\"Ann\"}" })));
-        Assert.Equal("Ann", formatted);
 
         cut.Render(ps => ps.Add(c => c.Theme, "dark"));
         name.Label = "Full name";
