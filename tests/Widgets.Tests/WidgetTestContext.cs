@@ -2,6 +2,11 @@ using Bunit;
 using Microsoft.Extensions.DependencyInjection;
 using Smart.Blazor;
 using Smart.Blazor.Interop;
+using Xunit;
+
+// BaseComponent keeps its enum mapping and its push switch in static state shared by every
+// component, so test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Widgets.Tests;
 
