@@ -53,6 +53,8 @@ namespace Smart.Blazor
 			if (!this.Disposed)
 			{
                 this.Disposed = true;
+				_dotNetObjectReference?.Dispose();
+				_dotNetObjectReference = null;
 			}
 		}
 
@@ -224,10 +226,10 @@ namespace Smart.Blazor
 		public bool SetProperty<T>(string propertyName, T value)
 		{
 			var name = propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1);
-			// This read can ask the page for the value first. If the stored value is null, Equals
-			// throws.
+			// This read can ask the page for the value first. A null stored value is compared as
+			// null.
 			var oldValue = this.GetPropertyValue<T>(name);
-			if (!oldValue.Equals(value))
+			if (!object.Equals(oldValue, value))
 			{
 				this.SetPropertyValue(name, value);
 				return true;
@@ -248,10 +250,15 @@ namespace Smart.Blazor
 			    // while the resize handler runs. Setters called from the handler only change the
 			    // cache.
 			    BaseComponent.CanSetProperty = false;
-                await this.OnResize!.InvokeAsync(arguments);
-				// This line is skipped if the handler throws, and pushes then stay paused for
-				// every component.
-				BaseComponent.CanSetProperty = true;
+				try
+				{
+					await this.OnResize!.InvokeAsync(arguments);
+				}
+				finally
+				{
+					// Pushes resume even if the handler throws.
+					BaseComponent.CanSetProperty = true;
+				}
 			}                      			
         }
 		/// <summary>
@@ -346,7 +353,7 @@ namespace Smart.Blazor
 				}
 				else if (type.Equals(typeof(double)))
 				{
-					properties[result.GetValueOrDefault("name").ToString()] = Convert.ToDouble(result.GetValueOrDefault("value").ToString());
+					properties[result.GetValueOrDefault("name").ToString()] = Convert.ToDouble(result.GetValueOrDefault("value").ToString(), System.Globalization.CultureInfo.InvariantCulture);
 				}
 				else if (type.Equals(typeof(Int32)))
 				{
@@ -357,7 +364,7 @@ namespace Smart.Blazor
 					}
 					else
 					{
-					    properties[result.GetValueOrDefault("name").ToString()] = Convert.ToDouble(result.GetValueOrDefault("value").ToString());
+					    properties[result.GetValueOrDefault("name").ToString()] = Convert.ToDouble(result.GetValueOrDefault("value").ToString(), System.Globalization.CultureInfo.InvariantCulture);
 					}
 				}
 				else if (type.Equals(typeof(System.DateTime)))
@@ -397,7 +404,8 @@ namespace Smart.Blazor
 				}
 				else
 				{
-					properties[result.GetValueOrDefault("name").ToString()] = null;
+					string json = result.GetValueOrDefault("value").ToString();
+					properties[result.GetValueOrDefault("name").ToString()] = JsonSerializer.Deserialize(json == "{}" && typeof(System.Collections.IList).IsAssignableFrom(type) ? "[]" : json, type);
 				}
 				// The returned task carries the stored value here, but 1 on the path below.
 				return Task.FromResult(properties[result.GetValueOrDefault("name").ToString()]);
@@ -409,7 +417,7 @@ namespace Smart.Blazor
 			}
 			else if (result.GetValueOrDefault("type").ToString() == "double")
 			{
-                properties[result.GetValueOrDefault("name").ToString()] = Convert.ToDouble(result.GetValueOrDefault("value").ToString());
+                properties[result.GetValueOrDefault("name").ToString()] = Convert.ToDouble(result.GetValueOrDefault("value").ToString(), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			else if (result.GetValueOrDefault("type").ToString() == "boolean")
 			{				
@@ -457,7 +465,7 @@ namespace Smart.Blazor
 			{
 				if (Rendered)
 				{
-					var type = this.properties[propertyName].GetType();
+					var type = this.properties[propertyName]?.GetType() ?? typeof(Object);
 
 					if (type.Equals(typeof(bool)) || type.Equals(typeof(System.DateTime)) || type.Equals(typeof(Int32)) || type.Equals(typeof(string)) || type.Equals(typeof(double)))
                     {                       
@@ -570,7 +578,7 @@ namespace Smart.Blazor
 			{
 				if (Rendered)
 				{
-					var type = this.properties[propertyName].GetType();
+					var type = this.properties[propertyName]?.GetType() ?? typeof(Object);
 
 					if (type.Equals(typeof(bool)) || type.Equals(typeof(System.DateTime)) || type.Equals(typeof(Int32)) || type.Equals(typeof(string)) || type.Equals(typeof(double)))
                     {                       
@@ -670,7 +678,7 @@ namespace Smart.Blazor
 		{
 			if (this.properties.ContainsKey(propertyName))
 			{
-                if (this.properties[propertyName].Equals(value))
+                if (object.Equals(this.properties[propertyName], value))
 				{
 				    return;
 				}
@@ -798,9 +806,9 @@ namespace Smart.Blazor
 				{
 				    return result;
 				}
-				// When the method returns nothing, the first argument is handed back to the page
-				// instead. With an empty detail object, args has no element 0 and this throws.
-				if (args[0] != null)
+				// When the method returns nothing, the first argument, if any, is handed back to
+				// the page instead.
+				if (args.Length > 0 && args[0] != null)
 				{
 				    return args[0];
 				}
