@@ -34,16 +34,26 @@ namespace Smart.Blazor
             set {
                 SetPropertyValue("dataSource", value);
                 // Only an ObservableCollection<object> is watched. After each collection change
-                // the whole DataSource is pushed to the browser again. The handler is never
-                // detached, so assigning the same collection twice subscribes it twice.
+                // the whole DataSource is pushed to the browser again. The handler is detached
+                // from the previously watched collection before a new one is watched.
+                if (observedDataSource != null)
+                {
+                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+                    observedDataSource = null;
+                }
                 if (value is System.Collections.ObjectModel.ObservableCollection<object>)
                 {
-                    (value as System.Collections.ObjectModel.ObservableCollection<object>).CollectionChanged += (sender, args) =>
-                    {
-                        this.JSRunner.SetPropertyValue<object>(ElementId, "dataSource", DataSource);
-                    };
+                    observedDataSource = value as System.Collections.ObjectModel.ObservableCollection<object>;
+                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
                 }
             }
+        }
+
+        private System.Collections.ObjectModel.ObservableCollection<object> observedDataSource;
+
+        private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
+        {
+            this.JSRunner.SetPropertyValue<object>(ElementId, "dataSource", DataSource);
         }
 
         /// <summary>
@@ -578,6 +588,11 @@ namespace Smart.Blazor
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && observedDataSource != null)
+            {
+                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+                observedDataSource = null;
+            }
             if (disposing && Rendered)
             {
                 this.JSRunner.Remove(ElementId);
