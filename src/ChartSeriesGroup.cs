@@ -134,6 +134,26 @@ namespace Smart.Blazor
                 PropertyChanged(this, propertyName, instancePropertyName, oldValue, newValue, isEnum);
             }
         }
+
+        private void OnFormatSettingsPropertyChanged(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
+        {
+            NotifyPropertyChanged("FormatSettings", "formatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
+        }
+
+        private void OnToolTipFormatSettingsPropertyChanged(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
+        {
+            NotifyPropertyChanged("ToolTipFormatSettings", "toolTipFormatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
+        }
+
+        private void OnValueAxisPropertyChanged(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
+        {
+            NotifyPropertyChanged("ValueAxis", "valueAxis_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
+        }
+
+        private void OnXAxisPropertyChanged(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
+        {
+            NotifyPropertyChanged("XAxis", "xAxis_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
+        }
         /// <summary>
         /// An array of annotations that will be displayed in the group.
         /// </summary>
@@ -409,11 +429,9 @@ namespace Smart.Blazor
                 // letter lower-cased, so "DecimalPlaces" becomes "formatSettings_decimalPlaces".
                 // The inner name must be non-empty, because Substring(0, 1) throws on an empty
                 // string.
-                _formatSettings.PropertyChanged += delegate(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
-            {
-                NotifyPropertyChanged("FormatSettings", "formatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
-            }
-            ; return _formatSettings;
+                _formatSettings.PropertyChanged -= OnFormatSettingsPropertyChanged;
+                _formatSettings.PropertyChanged += OnFormatSettingsPropertyChanged;
+                return _formatSettings;
             }
             set
             {
@@ -423,11 +441,8 @@ namespace Smart.Blazor
                 _formatSettings = value;
                 // This wires the new object's changes into the same prefixed keys that the getter
                 // uses.
-                value.PropertyChanged += delegate(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
-            {
-                NotifyPropertyChanged("FormatSettings", "formatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
-            }
-            ;
+                value.PropertyChanged -= OnFormatSettingsPropertyChanged;
+                value.PropertyChanged += OnFormatSettingsPropertyChanged;
                 // The whole object is recorded under "formatSettings", separately from any
                 // "formatSettings_x" entries recorded by earlier nested changes. Both kinds of key
                 // can exist in Properties at the same time.
@@ -741,11 +756,9 @@ namespace Smart.Blazor
                 // Inner tooltip format changes are recorded as "toolTipFormatSettings_" plus the
                 // inner name with its first letter lower-cased. For example, "Prefix" becomes
                 // "toolTipFormatSettings_prefix".
-                _toolTipFormatSettings.PropertyChanged += delegate(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
-            {
-                NotifyPropertyChanged("ToolTipFormatSettings", "toolTipFormatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
-            }
-            ; return _toolTipFormatSettings;
+                _toolTipFormatSettings.PropertyChanged -= OnToolTipFormatSettingsPropertyChanged;
+                _toolTipFormatSettings.PropertyChanged += OnToolTipFormatSettingsPropertyChanged;
+                return _toolTipFormatSettings;
             }
             set
             {
@@ -753,11 +766,8 @@ namespace Smart.Blazor
                 // before anything is recorded.
                 var oldValue = _toolTipFormatSettings;
                 _toolTipFormatSettings = value;
-                value.PropertyChanged += delegate(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
-            {
-                NotifyPropertyChanged("ToolTipFormatSettings", "toolTipFormatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
-            }
-            ;
+                value.PropertyChanged -= OnToolTipFormatSettingsPropertyChanged;
+                value.PropertyChanged += OnToolTipFormatSettingsPropertyChanged;
                 NotifyPropertyChanged("ToolTipFormatSettings", "toolTipFormatSettings", oldValue, value, false);
             }
         }
@@ -794,11 +804,9 @@ namespace Smart.Blazor
             {
                 // Reading ValueAxis attaches a forwarding handler before returning it. An inner
                 // change to "Min" is then recorded under "valueAxis_min".
-                _valueAxis.PropertyChanged += delegate(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
-            {
-                NotifyPropertyChanged("ValueAxis", "valueAxis_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
-            }
-            ; return _valueAxis;
+                _valueAxis.PropertyChanged -= OnValueAxisPropertyChanged;
+                _valueAxis.PropertyChanged += OnValueAxisPropertyChanged;
+                return _valueAxis;
             }
             set
             {
@@ -806,11 +814,8 @@ namespace Smart.Blazor
                 // "valueAxis_" keys, and the axis itself is recorded under "valueAxis".
                 var oldValue = _valueAxis;
                 _valueAxis = value;
-                value.PropertyChanged += delegate(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
-            {
-                NotifyPropertyChanged("ValueAxis", "valueAxis_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
-            }
-            ;
+                value.PropertyChanged -= OnValueAxisPropertyChanged;
+                value.PropertyChanged += OnValueAxisPropertyChanged;
                 NotifyPropertyChanged("ValueAxis", "valueAxis", oldValue, value, false);
             }
         }
@@ -827,11 +832,9 @@ namespace Smart.Blazor
             {
                 // Reading XAxis attaches a forwarding handler before returning it. For example, an
                 // inner change to "DataField" is recorded as "xAxis_dataField".
-                _xAxis.PropertyChanged += delegate(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
-            {
-                NotifyPropertyChanged("XAxis", "xAxis_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
-            }
-            ; return _xAxis;
+                _xAxis.PropertyChanged -= OnXAxisPropertyChanged;
+                _xAxis.PropertyChanged += OnXAxisPropertyChanged;
+                return _xAxis;
             }
             set
             {
@@ -839,11 +842,8 @@ namespace Smart.Blazor
                 // change is recorded under "xAxis".
                 var oldValue = _xAxis;
                 _xAxis = value;
-                value.PropertyChanged += delegate(object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum)
-            {
-                NotifyPropertyChanged("XAxis", "xAxis_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
-            }
-            ;
+                value.PropertyChanged -= OnXAxisPropertyChanged;
+                value.PropertyChanged += OnXAxisPropertyChanged;
                 NotifyPropertyChanged("XAxis", "xAxis", oldValue, value, false);
             }
         }
