@@ -409,6 +409,7 @@ namespace Smart.Blazor
 		/// throws.
 		/// </summary>
 		private ChartFormatSettings _formatSettings = new ChartFormatSettings();
+		private ChartFormatSettings _formatSettingsSubscribed = null;
 		/// <summary>
 		/// Formatting values as dates or numbers. Visible only for axis with 'dateTime' and 'numeric' data types.
 		/// </summary>
@@ -418,6 +419,7 @@ namespace Smart.Blazor
 		public ChartFormatSettings FormatSettings {
 			get
 			{
+				if (_formatSettingsSubscribed != _formatSettings)
 				_formatSettings.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
 				{
 					// Child changes are re-raised under this series, with the child's property
@@ -427,6 +429,7 @@ namespace Smart.Blazor
 					// character.
 					NotifyPropertyChanged("FormatSettings", "formatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
 				};
+				_formatSettingsSubscribed = _formatSettings;
 				return _formatSettings;
 			}
 			set
@@ -442,6 +445,7 @@ namespace Smart.Blazor
 				// This reports the swap of the whole object under the plain "formatSettings" key,
 				// apart from the prefixed keys that the handler above uses for single child
 				// fields.
+				_formatSettingsSubscribed = value;
 				NotifyPropertyChanged("FormatSettings", "formatSettings", oldValue, value, false);
 			}
 		}
@@ -686,6 +690,7 @@ namespace Smart.Blazor
 		/// setter.
 		/// </summary>
 		private ChartFormatSettings _legendFormatSettings = new ChartFormatSettings();
+		private ChartFormatSettings _legendFormatSettingsSubscribed = null;
 		/// <summary>
 		/// Formatting of numeric and datetime values which are used for the series' legend items. Related to 'emptyPointsDisplay' if dataFieldFrom / dataFieldTo properties of two series are empty. Applied only when legendLabel property is empty.
 		/// </summary>
@@ -695,6 +700,7 @@ namespace Smart.Blazor
 		public ChartFormatSettings LegendFormatSettings {
 			get
 			{
+				if (_legendFormatSettingsSubscribed != _legendFormatSettings)
 				_legendFormatSettings.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
 				{
 					// This follows the same forwarding rule as FormatSettings, with a
@@ -702,6 +708,7 @@ namespace Smart.Blazor
 					// "legendFormatSettings_decimalPlaces".
 					NotifyPropertyChanged("LegendFormatSettings", "legendFormatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
 				};
+				_legendFormatSettingsSubscribed = _legendFormatSettings;
 				return _legendFormatSettings;
 			}
 			set
@@ -715,6 +722,7 @@ namespace Smart.Blazor
 					NotifyPropertyChanged("LegendFormatSettings", "legendFormatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
 				};
 				// This reports the whole-object replacement under the unprefixed key.
+				_legendFormatSettingsSubscribed = value;
 				NotifyPropertyChanged("LegendFormatSettings", "legendFormatSettings", oldValue, value, false);
 			}
 		}
@@ -1075,6 +1083,7 @@ namespace Smart.Blazor
 		/// setter.
 		/// </summary>
 		private ChartFormatSettings _toolTipFormatSettings = new ChartFormatSettings();
+		private ChartFormatSettings _toolTipFormatSettingsSubscribed = null;
 		/// <summary>
 		/// Formatting of numeric and datetime values which are used for the series' tooltip items. Related to 'emptyPointsDisplay' if dataFieldFrom / dataFieldTo properties of two series are empty.
 		/// </summary>
@@ -1084,6 +1093,7 @@ namespace Smart.Blazor
 		public ChartFormatSettings ToolTipFormatSettings {
 			get
 			{
+				if (_toolTipFormatSettingsSubscribed != _toolTipFormatSettings)
 				_toolTipFormatSettings.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
 				{
 					// This follows the same forwarding rule with a "toolTipFormatSettings_"
@@ -1091,6 +1101,7 @@ namespace Smart.Blazor
 					// "toolTipFormatSettings_decimalPlaces".
 					NotifyPropertyChanged("ToolTipFormatSettings", "toolTipFormatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
 				};
+				_toolTipFormatSettingsSubscribed = _toolTipFormatSettings;
 				return _toolTipFormatSettings;
 			}
 			set
@@ -1104,6 +1115,7 @@ namespace Smart.Blazor
 					NotifyPropertyChanged("ToolTipFormatSettings", "toolTipFormatSettings_" + propertyName.Substring(0, 1).ToLower() + propertyName.Substring(1), oldValue, newValue, false);
 				};
 				// This reports the whole-object replacement under the unprefixed key.
+				_toolTipFormatSettingsSubscribed = value;
 				NotifyPropertyChanged("ToolTipFormatSettings", "toolTipFormatSettings", oldValue, value, false);
 			}
 		}
