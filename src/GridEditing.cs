@@ -176,6 +176,7 @@ namespace Smart.Blazor
         /// assigning one.
         /// </summary>
         private GridEditingCommandKeys _commandKeys = new GridEditingCommandKeys();
+        private GridEditingCommandKeys _commandKeysForwarded;
 
         [JsonPropertyName("commandKeys")]
         [JsonIgnore]
@@ -184,10 +185,13 @@ namespace Smart.Blazor
         {
             get
             {
-                // Each read attaches a forwarding handler to the current instance. A change inside
+                // The first read of each instance attaches a forwarding handler to it. A change inside
                 // CommandKeys is then re-raised here with the prefix "commandKeys_". For example,
                 // an inner change named "CommandKeyEdit" is stored as
                 // "commandKeys_commandKeyEdit".
+                if (!ReferenceEquals(_commandKeysForwarded, _commandKeys))
+                {
+                _commandKeysForwarded = _commandKeys;
                 _commandKeys.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     // Lower-cases only the first character of the inner C# name. An empty inner
@@ -199,6 +203,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                }
 
                 // The same instance is returned, so edits made through it reach the forwarding
                 // handler.
@@ -222,6 +227,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _commandKeysForwarded = value;
                  // Raised after the forwarding handler is attached, under the plain "commandKeys"
                  // key, with the whole new object as the value.
                  NotifyPropertyChanged("CommandKeys", "commandKeys", oldValue, value, false);
@@ -230,6 +236,7 @@ namespace Smart.Blazor
         }
 
         private GridEditingCommandBar _commandBar = new GridEditingCommandBar();
+        private GridEditingCommandBar _commandBarForwarded;
 
         [JsonPropertyName("commandBar")]
         [JsonIgnore]
@@ -240,6 +247,9 @@ namespace Smart.Blazor
             {
                 // Forwards inner changes as "commandBar_" plus the camel-cased inner name, for
                 // example "commandBar_visible" for an inner "Visible".
+                if (!ReferenceEquals(_commandBarForwarded, _commandBar))
+                {
+                _commandBarForwarded = _commandBar;
                 _commandBar.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -249,6 +259,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                }
 
                 return this._commandBar;
             }
@@ -267,12 +278,14 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _commandBarForwarded = value;
                  NotifyPropertyChanged("CommandBar", "commandBar", oldValue, value, false);
 
             }
         }
 
         private GridEditingCommandColumn _commandColumn = new GridEditingCommandColumn();
+        private GridEditingCommandColumn _commandColumnForwarded;
 
         [JsonPropertyName("commandColumn")]
         [JsonIgnore]
@@ -283,6 +296,9 @@ namespace Smart.Blazor
             {
                 // Inner changes are stored under "commandColumn_" plus the inner name with its
                 // first letter lowered.
+                if (!ReferenceEquals(_commandColumnForwarded, _commandColumn))
+                {
+                _commandColumnForwarded = _commandColumn;
                 _commandColumn.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -292,6 +308,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                }
 
                 return this._commandColumn;
             }
@@ -308,6 +325,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _commandColumnForwarded = value;
                  NotifyPropertyChanged("CommandColumn", "commandColumn", oldValue, value, false);
 
             }
@@ -337,6 +355,7 @@ namespace Smart.Blazor
         }
 
         private GridEditingAddNewRow _addNewRow = new GridEditingAddNewRow();
+        private GridEditingAddNewRow _addNewRowForwarded;
 
         [JsonPropertyName("addNewRow")]
         [JsonIgnore]
@@ -346,6 +365,9 @@ namespace Smart.Blazor
             get
             {
                 // Forwards AddNewRow changes with the "addNewRow_" prefix.
+                if (!ReferenceEquals(_addNewRowForwarded, _addNewRow))
+                {
+                _addNewRowForwarded = _addNewRow;
                 _addNewRow.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -355,6 +377,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                }
 
                 return this._addNewRow;
             }
@@ -371,12 +394,14 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _addNewRowForwarded = value;
                  NotifyPropertyChanged("AddNewRow", "addNewRow", oldValue, value, false);
 
             }
         }
 
         private GridEditingAddNewColumn _addNewColumn = new GridEditingAddNewColumn();
+        private GridEditingAddNewColumn _addNewColumnForwarded;
 
         [JsonPropertyName("addNewColumn")]
         [JsonIgnore]
@@ -386,6 +411,9 @@ namespace Smart.Blazor
             get
             {
                 // Forwards AddNewColumn changes with the "addNewColumn_" prefix.
+                if (!ReferenceEquals(_addNewColumnForwarded, _addNewColumn))
+                {
+                _addNewColumnForwarded = _addNewColumn;
                 _addNewColumn.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -395,6 +423,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                }
 
                 return this._addNewColumn;
             }
@@ -411,6 +440,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _addNewColumnForwarded = value;
                  NotifyPropertyChanged("AddNewColumn", "addNewColumn", oldValue, value, false);
 
             }
@@ -421,6 +451,7 @@ namespace Smart.Blazor
         /// prefixes keep their keys apart in Properties, for example "dialog_x" and "addDialog_x".
         /// </summary>
         private Dialog _dialog = new Dialog();
+        private Dialog _dialogForwarded;
 
         [JsonPropertyName("dialog")]
         [JsonIgnore]
@@ -430,6 +461,9 @@ namespace Smart.Blazor
             get
             {
                 // Forwarded Dialog changes use the "dialog_" prefix.
+                if (!ReferenceEquals(_dialogForwarded, _dialog))
+                {
+                _dialogForwarded = _dialog;
                 _dialog.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -439,6 +473,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                }
 
                 return this._dialog;
             }
@@ -455,12 +490,14 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _dialogForwarded = value;
                  NotifyPropertyChanged("Dialog", "dialog", oldValue, value, false);
 
             }
         }
 
         private Dialog _addDialog = new Dialog();
+        private Dialog _addDialogForwarded;
 
         [JsonPropertyName("addDialog")]
         [JsonIgnore]
@@ -470,6 +507,9 @@ namespace Smart.Blazor
             get
             {
                 // Forwarded AddDialog changes use the "addDialog_" prefix.
+                if (!ReferenceEquals(_addDialogForwarded, _addDialog))
+                {
+                _addDialogForwarded = _addDialog;
                 _addDialog.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -479,6 +519,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                }
 
                 return this._addDialog;
             }
@@ -495,12 +536,14 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _addDialogForwarded = value;
                  NotifyPropertyChanged("AddDialog", "addDialog", oldValue, value, false);
 
             }
         }
 
         private Dialog _deleteDialog = new Dialog();
+        private Dialog _deleteDialogForwarded;
 
         [JsonPropertyName("deleteDialog")]
         [JsonIgnore]
@@ -510,6 +553,9 @@ namespace Smart.Blazor
             get
             {
                 // Forwarded DeleteDialog changes use the "deleteDialog_" prefix.
+                if (!ReferenceEquals(_deleteDialogForwarded, _deleteDialog))
+                {
+                _deleteDialogForwarded = _deleteDialog;
                 _deleteDialog.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -519,6 +565,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                }
 
                 return this._deleteDialog;
             }
@@ -535,6 +582,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _deleteDialogForwarded = value;
                  NotifyPropertyChanged("DeleteDialog", "deleteDialog", oldValue, value, false);
 
             }
