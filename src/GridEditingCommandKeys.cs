@@ -72,6 +72,8 @@ namespace Smart.Blazor
         /// </summary>
         private GridCommandKey _commandKeyEdit = new GridCommandKey();
 
+        private GridCommandKey _commandKeyEditForwarded;
+
         [JsonPropertyName("commandKeyEdit")]
         [JsonIgnore]
         [System.ComponentModel.DefaultValue(typeof(GridCommandKey))]
@@ -82,6 +84,7 @@ namespace Smart.Blazor
                 // Forwards inner changes as "commandKeyEdit_" plus the camel-cased inner name.
                 // GridEditing receives the propertyName "CommandKeyEdit" and records it as
                 // "commandKeys_commandKeyEdit".
+                if (!ReferenceEquals(_commandKeyEditForwarded, _commandKeyEdit))
                 _commandKeyEdit.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -91,6 +94,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _commandKeyEditForwarded = _commandKeyEdit;
 
                 return this._commandKeyEdit;
             }
@@ -98,6 +102,7 @@ namespace Smart.Blazor
             {
                 var oldValue = this._commandKeyEdit;
                 this._commandKeyEdit = value;
+                _commandKeyEditForwarded = value;
                 // value must be non-null, because subscribing to its event dereferences it.
                 value.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
@@ -117,6 +122,8 @@ namespace Smart.Blazor
 
         private GridCommandKey _commandKeyCancel = new GridCommandKey();
 
+        private GridCommandKey _commandKeyCancelForwarded;
+
         [JsonPropertyName("commandKeyCancel")]
         [JsonIgnore]
         [System.ComponentModel.DefaultValue(typeof(GridCommandKey))]
@@ -126,6 +133,7 @@ namespace Smart.Blazor
             {
                 // Forwards with the "commandKeyCancel_" prefix. An empty inner name would throw in
                 // Substring.
+                if (!ReferenceEquals(_commandKeyCancelForwarded, _commandKeyCancel))
                 _commandKeyCancel.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -135,6 +143,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _commandKeyCancelForwarded = _commandKeyCancel;
 
                 return this._commandKeyCancel;
             }
@@ -142,6 +151,7 @@ namespace Smart.Blazor
             {
                 var oldValue = this._commandKeyCancel;
                 this._commandKeyCancel = value;
+                _commandKeyCancelForwarded = value;
                 value.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -158,6 +168,8 @@ namespace Smart.Blazor
 
         private GridCommandKey _commandKeyUpdate = new GridCommandKey();
 
+        private GridCommandKey _commandKeyUpdateForwarded;
+
         [JsonPropertyName("commandKeyUpdate")]
         [JsonIgnore]
         [System.ComponentModel.DefaultValue(typeof(GridCommandKey))]
@@ -166,6 +178,7 @@ namespace Smart.Blazor
             get
             {
                 // Forwards with the "commandKeyUpdate_" prefix.
+                if (!ReferenceEquals(_commandKeyUpdateForwarded, _commandKeyUpdate))
                 _commandKeyUpdate.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
@@ -175,6 +188,7 @@ namespace Smart.Blazor
                         newValue,
                         false);
                 };
+                _commandKeyUpdateForwarded = _commandKeyUpdate;
 
                 return this._commandKeyUpdate;
             }
@@ -182,6 +196,7 @@ namespace Smart.Blazor
             {
                 var oldValue = this._commandKeyUpdate;
                 this._commandKeyUpdate = value;
+                _commandKeyUpdateForwarded = value;
                 value.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                 {
                     this.NotifyPropertyChanged(
