@@ -4,6 +4,7 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using Microsoft.AspNetCore.Components.Web;
@@ -108,19 +109,29 @@ namespace Smart.Blazor
             set
             {
                 SetPropertyValue<object>("dataSource", value);
+                if (observedDataSource != null)
+                {
+                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+                    observedDataSource = null;
+                }
                 // Only ObservableCollection<object> is watched. A List<T>, an array, or an
                 // ObservableCollection of another element type is sent once and is not pushed
                 // again when its contents change.
                 if (value is ObservableCollection<object>)
                 {
-                    (value as ObservableCollection<object>).CollectionChanged += (sender, args) =>
-                    {
-                        // On any add, remove, replace, move or reset, the whole current DataSource
-                        // is pushed to the element, not just the change.
-                        JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
-                    };
+                    observedDataSource = value as ObservableCollection<object>;
+                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
                 }
             }
+        }
+
+        private ObservableCollection<object> observedDataSource;
+
+        private void DataSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs args)
+        {
+            // On any add, remove, replace, move or reset, the whole current DataSource
+            // is pushed to the element, not just the change.
+            JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
         }
 
         [Parameter]
@@ -1515,6 +1526,11 @@ namespace Smart.Blazor
         {
             if (disposing)
             {
+                if (observedDataSource != null)
+                {
+                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+                    observedDataSource = null;
+                }
                 if(Rendered)
                 {
                     JSRunner.Remove(ElementId);
