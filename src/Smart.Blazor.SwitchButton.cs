@@ -39,7 +39,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("clickMode"))
                 {
                     var value = GetPropertyValue<string>("clickMode");
                     // Reading after render asks the browser widget for its current string and maps
@@ -47,8 +47,8 @@ namespace Smart.Blazor
                     // EnumMapping throws KeyNotFoundException rather than returning a default.
                     return (ClickMode)EnumMapping["ClickMode." + value];
                 }
-                // Before the first render the widget cannot be queried, so the getter reports the
-                // documented default of release whatever was assigned.
+                // Before the first render, with no value assigned, the getter reports the
+                // documented default of release.
                 return (ClickMode)EnumMapping["ClickMode.release"];
             }
             set
@@ -251,15 +251,15 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("orientation"))
                 {
                     var value = GetPropertyValue<string>("orientation");
                     // Same lookup as ClickMode: "Orientation." plus the widget's string, so
                     // "vertical" maps to Orientation.Vertical and an unknown string throws.
                     return (Orientation)EnumMapping["Orientation." + value];
                 }
-                // Before render this always reports horizontal, the documented default, regardless
-                // of any value set.
+                // Before render, with no value set, this reports horizontal, the documented
+                // default.
                 return (Orientation)EnumMapping["Orientation.horizontal"];
             }
             set
@@ -379,7 +379,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("switchMode"))
                 {
                     var value = GetPropertyValue<string>("switchMode");
                     // "SwitchButtonSwitchMode." plus the widget string, for example "drag" gives
@@ -387,7 +387,7 @@ namespace Smart.Blazor
                     // throws.
                     return (SwitchButtonSwitchMode)EnumMapping["SwitchButtonSwitchMode." + value];
                 }
-                // Before render this always reports default, the documented starting mode.
+                // Before render, with no value set, this reports default, the documented starting mode.
                 return (SwitchButtonSwitchMode)EnumMapping["SwitchButtonSwitchMode.default"];
             }
             set
