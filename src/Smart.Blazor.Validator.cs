@@ -55,11 +55,13 @@ namespace Smart.Blazor
                 return value;
             }
             // Stores the new value first, then hooks change handlers so later edits to individual
-            // rules are pushed to the browser element.
+            // rules are pushed to the browser element. A collection that is already stored keeps
+            // the handlers it has.
             set
             {
+                var previousValue = HasPropertyValue("rules") ? GetPropertyValue<IEnumerable<IValidatorRule>>("rules") : null;
                 SetPropertyValue<IEnumerable<IValidatorRule>>("rules", value);
-                if (value != null)
+                if (value != null && !ReferenceEquals(value, previousValue))
                 {
                     // Only a List<ValidatorRule> matches here; an ObservableCollection is handled
                     // by the separate branch below, and other enumerables get no handlers.
