@@ -49,14 +49,28 @@ namespace Smart.Blazor
             set
             {
                 // Only an ObservableCollection<object> is watched. A typed collection such as
-                // ObservableCollection<string> is stored but never pushed again on change. Each
-                // assignment of such a collection attaches one more handler. Each handler sends
+                // ObservableCollection<string> is stored but never pushed again on change. Only
+                // the most recently assigned collection keeps a handler. The handler sends
                 // the whole current DataSource to the element, not just the changed items.
-                SetPropertyValue("dataSource", value); if (value is ObservableCollection<object>)
+                SetPropertyValue("dataSource", value); if (observedDataSource != null)
                 {
-                    (value as ObservableCollection<object>).CollectionChanged += (object sender, NotifyCollectionChangedEventArgs args) => { JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource); };
+                    observedDataSource.CollectionChanged -= OnDataSourceCollectionChanged;
+                    observedDataSource = null;
+                }
+
+                if (value is ObservableCollection<object>)
+                {
+                    observedDataSource = value as ObservableCollection<object>;
+                    observedDataSource.CollectionChanged += OnDataSourceCollectionChanged;
                 }
             }
+        }
+
+        private ObservableCollection<object> observedDataSource;
+
+        private void OnDataSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs args)
+        {
+            JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
         }
 
         /// <summary>
@@ -576,6 +590,12 @@ namespace Smart.Blazor
                 if (Rendered)
                 {
                     JSRunner.Remove(ElementId);
+                }
+
+                if (observedDataSource != null)
+                {
+                    observedDataSource.CollectionChanged -= OnDataSourceCollectionChanged;
+                    observedDataSource = null;
                 }
             }
 
