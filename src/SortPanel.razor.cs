@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
@@ -78,12 +79,12 @@ namespace Smart.Blazor
             get { return GetPropertyValue<IEnumerable<object>>("dataSource"); }
             set {
                 SetPropertyValue("dataSource", value);
-                // Only an ObservableCollection whose element type is IEnumerable<object> is
+                // Only a collection that raises change notifications is
                 // watched; other collections are sent once and later changes are not pushed. Each
                 // assignment of the same collection adds another handler.
-                if (value is ObservableCollection<IEnumerable<object>>)
+                if (value is INotifyCollectionChanged)
                 {
-                    (value as ObservableCollection<IEnumerable<object>>).CollectionChanged += (sender, args) =>
+                    (value as INotifyCollectionChanged).CollectionChanged += (sender, args) =>
                     {
                         // On every collection change the whole collection is sent to the widget
                         // again, read back through the DataSource getter.
