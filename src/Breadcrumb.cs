@@ -160,19 +160,29 @@ namespace Smart.Blazor
 			get => GetPropertyValue<IEnumerable<dynamic>>("dataSource");
 			set {
 				SetPropertyValue("dataSource", value);
+				if (observedDataSource != null)
+				{
+					observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+					observedDataSource = null;
+				}
 				// A change handler is attached only when the value is exactly an
 				// ObservableCollection of objects; any other collection type is sent
 				// once and not tracked.
 				if(value is ObservableCollection<dynamic>)
 				{
-					((ObservableCollection<dynamic>)(object)value).CollectionChanged += (sender, args) =>
-					{
-						// Each collection change resends the whole current DataSource to the
-						// client, not just the changed entries.
-						JSRunner.SetPropertyValue(ElementId, "dataSource", this.DataSource);
-					};
+					observedDataSource = (ObservableCollection<dynamic>)(object)value;
+					observedDataSource.CollectionChanged += DataSourceCollectionChanged;
 				}
 			}
+		}
+
+		private ObservableCollection<dynamic> observedDataSource;
+
+		private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
+		{
+			// Each collection change resends the whole current DataSource to the
+			// client, not just the changed entries.
+			JSRunner.SetPropertyValue(ElementId, "dataSource", this.DataSource);
 		}
 
 		/// <summary>
@@ -394,6 +404,11 @@ namespace Smart.Blazor
 			// to remove.
 			if(disposing && this.Rendered){
 				this.JSRunner.Remove(this.ElementId);
+			}
+			if (disposing && observedDataSource != null)
+			{
+				observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+				observedDataSource = null;
 			}
 			base.Dispose(disposing);
 		}

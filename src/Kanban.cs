@@ -150,9 +150,11 @@ namespace Smart.Blazor
             get => GetPropertyValue<object>("dataSource");
             // Only an ObservableCollection of object is watched. Each collection change resends
             // the whole data source, and any other collection type is sent once when assigned.
-            // Assigning the same collection again adds one more subscription.
-            set { SetPropertyValue("dataSource", value); if (value is ObservableCollection<object>) { ((ObservableCollection<object>)value).CollectionChanged += (sender, args) => { JSRunner.SetPropertyValue<object>(ElementId, "dataSource", this.DataSource); }; } }
+            // Only the collection assigned last keeps a subscription.
+            set { SetPropertyValue("dataSource", value); if (observedDataSource != null) { observedDataSource.CollectionChanged -= DataSourceCollectionChanged; observedDataSource = null; } if (value is ObservableCollection<object>) { observedDataSource = (ObservableCollection<object>)value; observedDataSource.CollectionChanged += DataSourceCollectionChanged; } }
         }
+        private ObservableCollection<object> observedDataSource;
+        private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args) { JSRunner.SetPropertyValue<object>(ElementId, "dataSource", this.DataSource); }
         [Parameter]
         [JsonPropertyName("dataSourceMap")]
         public object DataSourceMap { get => GetPropertyValue<object>("dataSourceMap"); set => SetPropertyValue("dataSourceMap", value); }
@@ -702,6 +704,7 @@ namespace Smart.Blazor
                 {
                     JSRunner.Remove(ElementId);
                 }
+                if (observedDataSource != null) { observedDataSource.CollectionChanged -= DataSourceCollectionChanged; observedDataSource = null; }
             }
             
             // Base disposal runs whether or not disposing is true.

@@ -291,16 +291,26 @@ namespace Smart.Blazor
                 // After that it reaches the widget again only by reassigning DataSource or calling
                 // Refresh.
                 SetPropertyValue("dataSource", value);
+                if (observedDataSource != null)
+                {
+                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+                    observedDataSource = null;
+                }
                 if (value as ObservableCollection<object> != null)
                 {
-                    (value as ObservableCollection<object>).CollectionChanged += (sender, args) =>
-                    {
-                        // Any add, remove or move resends the whole data source. Edits inside an
-                        // existing record do not trigger this.
-                        JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
-                    };
+                    observedDataSource = value as ObservableCollection<object>;
+                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
                 }
             }
+        }
+
+        private ObservableCollection<object> observedDataSource;
+
+        private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
+        {
+            // Any add, remove or move resends the whole data source. Edits inside an
+            // existing record do not trigger this.
+            JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
         }
         /// <summary>
         /// Sets whether the sorting feature applies to all rows, having the same group definition, by default.
@@ -1622,6 +1632,11 @@ namespace Smart.Blazor
             if (disposing && this.Rendered)
             {
                 JSRunner.Remove(ElementId);
+            }
+            if (disposing && observedDataSource != null)
+            {
+                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+                observedDataSource = null;
             }
             
             // The base dispose always runs, whether or not the widget was removed.

@@ -86,17 +86,27 @@ namespace Smart.Blazor
             set
             {
                 SetPropertyValue<IEnumerable<Object>>("dataSource", value);
-                // The handler is attached each time a matching collection is assigned.
+                if (observedDataSource != null)
+                {
+                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+                    observedDataSource = null;
+                }
+                // The handler is attached to the collection assigned last.
                 if (value is ObservableCollection<Object>)
                 {
-                    (value as ObservableCollection<Object>).CollectionChanged += delegate(System.Object sender, NotifyCollectionChangedEventArgs args)
-                    {
-                        // On every collection change, the whole current DataSource is pushed to
-                        // the element, not just the changed items.
-                        JSRunner.SetPropertyValue<IEnumerable<Object>>(ElementId, "dataSource", this.DataSource);
-                    };
+                    observedDataSource = value as ObservableCollection<Object>;
+                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
                 }
             }
+        }
+
+        private ObservableCollection<Object> observedDataSource;
+
+        private void DataSourceCollectionChanged(System.Object sender, NotifyCollectionChangedEventArgs args)
+        {
+            // On every collection change, the whole current DataSource is pushed to
+            // the element, not just the changed items.
+            JSRunner.SetPropertyValue<IEnumerable<Object>>(ElementId, "dataSource", this.DataSource);
         }
         [Microsoft.AspNetCore.Components.Parameter]
         [System.Text.Json.Serialization.JsonPropertyName("delay")]
@@ -518,6 +528,11 @@ namespace Smart.Blazor
             if (disposing && Rendered)
             {
                 JSRunner.Remove(ElementId);
+            }
+            if (disposing && observedDataSource != null)
+            {
+                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
+                observedDataSource = null;
             }
             base.Dispose(disposing);
         }
