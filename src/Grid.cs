@@ -181,12 +181,13 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("paging") ? GetPropertyValue<GridPaging>("paging") : null;
                 SetPropertyValue<GridPaging>("paging", value);
 
-                // A null assignment is stored but gets no change handler. Each non-null assignment
-                // attaches a new handler to the object it is given, so an object assigned more
-                // than once has one handler per assignment.
-                if (value != default)
+                // A null assignment is stored but gets no change handler. A non-null assignment
+                // attaches a handler to the object it is given, unless that object is already the
+                // stored one.
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -236,11 +237,12 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("pager") ? GetPropertyValue<GridPager>("pager") : null;
                 SetPropertyValue<GridPager>("pager", value);
 
                 // As with Paging, a null is stored without a handler and each non-null assignment
                 // adds another handler.
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -289,9 +291,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("rowDetail") ? GetPropertyValue<GridRowDetail>("rowDetail") : null;
                 SetPropertyValue<GridRowDetail>("rowDetail", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -377,9 +380,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("columnHeader") ? GetPropertyValue<GridColumnHeader>("columnHeader") : null;
                 SetPropertyValue<GridColumnHeader>("columnHeader", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -428,9 +432,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("summaryRow") ? GetPropertyValue<GridSummaryRow>("summaryRow") : null;
                 SetPropertyValue<GridSummaryRow>("summaryRow", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -479,9 +484,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("groupHeader") ? GetPropertyValue<GridGroupHeader>("groupHeader") : null;
                 SetPropertyValue<GridGroupHeader>("groupHeader", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -530,9 +536,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("header") ? GetPropertyValue<GridHeader>("header") : null;
                 SetPropertyValue<GridHeader>("header", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -581,9 +588,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("footer") ? GetPropertyValue<GridFooter>("footer") : null;
                 SetPropertyValue<GridFooter>("footer", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -645,9 +653,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("rows") ? GetPropertyValue<IEnumerable<IGridRow>>("rows") : null;
                 SetPropertyValue<IEnumerable<IGridRow>>("rows", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     // Each row in a List gets its own handler. Rows added to the list after this
                     // assignment get none.
@@ -746,9 +755,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("selection") ? GetPropertyValue<GridSelection>("selection") : null;
                 SetPropertyValue<GridSelection>("selection", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {
@@ -797,9 +807,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("sorting") ? GetPropertyValue<GridSorting>("sorting") : null;
                 SetPropertyValue<GridSorting>("sorting", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (object sender, string propertyName, string instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                     {

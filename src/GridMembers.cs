@@ -101,9 +101,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("dataSourceSettings") ? GetPropertyValue<GridDataSourceSettings>("dataSourceSettings") : null;
                 SetPropertyValue<GridDataSourceSettings>("dataSourceSettings", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) => ForwardSetting("dataSourceSettings", instancePropertyName, newValue, isEnum);
                 }
@@ -134,9 +135,10 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("editing") ? GetPropertyValue<GridEditing>("editing") : null;
                 SetPropertyValue<GridEditing>("editing", value);
 
-                if (value != default)
+                if (value != default && !ReferenceEquals(value, previousValue))
                 {
                     value.PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) => ForwardSetting("editing", instancePropertyName, newValue, isEnum);
                 }

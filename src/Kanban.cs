@@ -80,8 +80,9 @@ namespace Smart.Blazor
             {
                 // The value is stored before any handlers are attached, so the getter calls made
                 // inside the handlers return this same instance.
+                var previousValue = HasPropertyValue("columns") ? GetPropertyValue<IEnumerable<IKanbanColumn>>("columns") : null;
                 SetPropertyValue<IEnumerable<IKanbanColumn>>("columns", value);
-                if (value != null)
+                if (value != null && !ReferenceEquals(value, previousValue))
                 {
                     // Only a List of the concrete KanbanColumn type gets item handlers here. Other
                     // IEnumerable implementations are stored but are not watched.
@@ -91,8 +92,7 @@ namespace Smart.Blazor
                         for (int i = 0; i < list.Count; i++)
                         {
                             // Handlers are attached only to items present at the moment of
-                            // assignment. Assigning the same list again attaches a second handler
-                            // to each of those items.
+                            // assignment. Assigning the same list again attaches none.
                             list[i].PropertyChanged += (sender, propertyName, instancePropertyName, oldValue, newValue, isEnum) =>
                             {
                                 // The index is looked up again on every change, so the path
@@ -255,8 +255,9 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("swimlanes") ? GetPropertyValue<IEnumerable<IKanbanSwimlane>>("swimlanes") : null;
                 SetPropertyValue<IEnumerable<IKanbanSwimlane>>("swimlanes", value);
-                if (value != null)
+                if (value != null && !ReferenceEquals(value, previousValue))
                 {
                     // Only a List or an ObservableCollection of the concrete KanbanSwimlane type
                     // gets change forwarding.
@@ -384,8 +385,9 @@ namespace Smart.Blazor
             }
             set
             {
+                var previousValue = HasPropertyValue("users") ? GetPropertyValue<IEnumerable<IKanbanUser>>("users") : null;
                 SetPropertyValue<IEnumerable<IKanbanUser>>("users", value);
-                if (value != null)
+                if (value != null && !ReferenceEquals(value, previousValue))
                 {
                     // Only a List or an ObservableCollection of the concrete KanbanUser type gets
                     // change forwarding.

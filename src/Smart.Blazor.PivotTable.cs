@@ -76,8 +76,9 @@ namespace Smart.Blazor
                 // The value is stored and sent first, and change tracking is attached afterwards.
                 // Tracking is wired only for the collection instance passed here. Items added to a
                 // List later get no per-item listener.
+                var previousValue = HasPropertyValue("columns") ? GetPropertyValue<IEnumerable<Smart.Blazor.IPivotTableColumn>>("columns") : null;
                 SetPropertyValue("columns", value);
-                if (value != null)
+                if (value != null && !ReferenceEquals(value, previousValue))
                 {
                     // A List cannot report adds or removes, so only edits to its existing items
                     // are forwarded, one property path at a time.
@@ -221,8 +222,9 @@ namespace Smart.Blazor
             {
                 // The value is stored first and tracking is attached only for the instance given
                 // here. A later reassignment attaches fresh listeners to the new collection.
+                var previousValue = HasPropertyValue("conditionalFormatting") ? GetPropertyValue<IEnumerable<Smart.Blazor.IPivotTableConditionalFormatting>>("conditionalFormatting") : null;
                 SetPropertyValue("conditionalFormatting", value);
-                if (value != null)
+                if (value != null && !ReferenceEquals(value, previousValue))
                 {
                     if (value as List<PivotTableConditionalFormatting> != null)
                     {

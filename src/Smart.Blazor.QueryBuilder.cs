@@ -170,9 +170,10 @@ namespace Smart.Blazor
             {
                 // The value is stored first. The change subscriptions below only forward later
                 // per-item edits and do not resend the collection itself.
+                var previousValue = HasPropertyValue("fields") ? GetPropertyValue<System.Collections.Generic.IEnumerable<IQueryBuilderField>>("fields") : null;
                 SetPropertyValue("fields", value);
 
-                if (value != null)
+                if (value != null && !ReferenceEquals(value, previousValue))
                 {
                     // Only List and ObservableCollection of QueryBuilderField get change
                     // forwarding. Any other IEnumerable is stored as given and never watched.
