@@ -15,6 +15,7 @@ public class BaseComponentTests : WidgetTestContext
         public string Format(int index, double value, string text, bool flag, object missing, object nested)
             => $"{index}:{value}:{text}:{flag}:{missing == null}:{((Dictionary<string, object>)nested)["a"]}";
         public void Touch(object first, object second) => Received = new[] { first, second };
+        public void Clear() => Received = null;
     }
 
     IRenderedComponent<Card> RenderCard() => Render<Card>(ps => ps.Add(c => c.Theme, "dark").Add(c => c.RightToLeft, false));
@@ -31,7 +32,13 @@ public class BaseComponentTests : WidgetTestContext
 
         await card.UpdateProperty("{\"name\":\"selectedIndexes\",\"value\":\"[1,2]\",\"type\":\"array\"}");
         await card.UpdateProperty("{\"name\":\"count\",\"value\":3,\"type\":\"int\"}");
+        // A server whose culture writes decimals with a comma still reads the page's numbers.
+        var comma = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        comma.NumberFormat.NumberGroupSeparator = ".";
+        System.Globalization.CultureInfo.CurrentCulture = comma;
         await card.UpdateProperty("{\"name\":\"count\",\"value\":2.5}");
+        System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
         await card.UpdateProperty("{\"name\":\"labels\",\"value\":\"[\\\"a\\\"]\",\"type\":\"array\"}");
         await card.UpdateProperty("{\"name\":\"when\",\"value\":\"2026-01-02\",\"type\":\"date\"}");
         var properties = (Dictionary<string, object>)typeof(BaseComponent).GetField("properties", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(card);
@@ -54,6 +61,12 @@ public class BaseComponentTests : WidgetTestContext
         Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "theme" && (string)a[2] == "\"red\"");
         Assert.False(card.SetProperty("Theme", "red"));
         Assert.Single(Calls("setPropertyValue"), a => (string)a[1] == "theme");
+
+        // Before the first render nothing is cached, and a value set to null can be set again.
+        Assert.True(new Card().SetProperty("Theme", "red"));
+        card.Style = null;
+        card.Style = "color: red";
+        Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "style" && (string)a[2] == "\"color: red\"");
     }
 
     [Fact]
@@ -98,6 +111,8 @@ public class BaseComponentTests : WidgetTestContext
         // A method without a result hands the first argument back; an empty object stays raw JSON.
         Assert.Equal("first", card.OnCustomCallback("{\"id\":\"Smart1000\",\"name\":\"Touch\",\"detail\":\"{\\\"a0\\\":\\\"first\\\",\\\"a1\\\":{}}\"}"));
         Assert.Equal("{}", formatter.Received[1]);
+        Assert.Null(card.OnCustomCallback("{\"id\":\"Smart1000\",\"name\":\"Clear\",\"detail\":\"{}\"}"));
+        Assert.Null(formatter.Received);
 
         Assert.Null(card.OnCustomCallback("{\"id\":\"Unknown\",\"name\":\"Touch\",\"detail\":\"{\\\"a0\\\":1}\"}"));
     }

@@ -66,11 +66,11 @@ public class GridTests : WidgetTestContext
         cut.Instance.OnComponentReady();
         Assert.Same(cut.Instance, ready);
 
-        cut.Render(ps => ps.Add(g => g.RightToLeft, true));
+        cut.Render(ps => ps.Add(g => g.RightToLeft, true).Add(g => g.Paging, paging));
         Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "rightToLeft" && (string)a[2] == "true");
         paging.PageSize = 20;
         cut.Instance.Selection.Mode = GridSelectionMode.Extended;
-        Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "paging_pageSize" && (string)a[2] == "20");
+        Assert.Single(Calls("setPropertyValue"), a => (string)a[1] == "paging_pageSize" && (string)a[2] == "20");
         Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "selection_mode" && (string)a[2] == "\"extended\"");
 
         await cut.InvokeAsync(() => cut.Instance.RowClickHandler("{\"type\":\"rowClick\",\"detail\":{\"row\":{\"id\":1},\"originalEvent\":{\"type\":\"click\"}}}"));

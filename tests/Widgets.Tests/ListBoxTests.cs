@@ -59,9 +59,13 @@ public class ListBoxTests : WidgetTestContext
     public void ObservableDataSourcesPushTheWholeListOnEachChange()
     {
         var items = new ObservableCollection<object> { "A" };
+        var listBox = Render<ListBox>(ps => ps.Add(c => c.DataSource, items));
+        // A parent's render hands the same collection again; a disposed component pushes nothing.
+        listBox.Render(ps => ps.Add(c => c.DataSource, items));
+        Render<Carousel>(ps => ps.Add(c => c.DataSource, items)).Instance.Dispose();
         var ids = new[]
         {
-            Render<ListBox>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId,
+            listBox.Instance.ElementId,
             Render<Accordion>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId,
             Render<Carousel>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId,
             Render<Breadcrumb>(ps => ps.Add(c => c.DataSource, items)).Instance.ElementId

@@ -74,12 +74,13 @@ public class SettingsObjectsTests : WidgetTestContext
     {
         var group = new ChartSeriesGroup();
         var changes = Changes(add => group.PropertyChanged += (s, n, k, o, v, e) => add(n, k, v, e));
+        group.ValueAxis.Min = 1;
         group.ValueAxis.Min = 2;
         var xAxis = new ChartXAxis();
         group.XAxis = xAxis;
         xAxis.DataField = "month";
 
-        Assert.Equal(new[] { "ValueAxis:valueAxis_min:2:False", "XAxis:xAxis:Smart.Blazor.ChartXAxis:False", "XAxis:xAxis_dataField:month:False" }, changes);
+        Assert.Equal(new[] { "ValueAxis:valueAxis_min:1:False", "ValueAxis:valueAxis_min:2:False", "XAxis:xAxis:Smart.Blazor.ChartXAxis:False", "XAxis:xAxis_dataField:month:False" }, changes);
         Assert.Contains("\"xAxis\":{\"properties\":{\"dataField\":\"month\"}}", JsonSerializer.Serialize(group));
 
         var serie = new ChartSeriesGroupSerie();

@@ -36,6 +36,8 @@ public class SwitchButtonTests : WidgetTestContext
 
         cut.Instance.OnComponentReady();
         Assert.Same(cut.Instance, ready);
+        // Before its first render a switch button reports the value it was given.
+        Assert.Equal(ClickMode.Press, new SwitchButton { ClickMode = ClickMode.Press }.ClickMode);
 
         cut.Render(ps => ps.Add(c => c.Orientation, Orientation.Vertical));
         Assert.Contains(Calls("setPropertyValue"), a => (string)a[1] == "orientation" && (string)a[2] == "\"vertical\"");
