@@ -128,11 +128,11 @@ namespace Smart.Blazor
         [Parameter]
 		public virtual bool Disabled
 		{
-			// Before the first render this is false and the cache is not read. After it, the read
-			// goes through the page.
+			// Before the first render this is false when no value was assigned, and the cache is
+			// read otherwise. After it, the read goes through the page.
 			get
 			{
-				if (!Rendered)
+				if (!Rendered && !HasPropertyValue("disabled"))
 				{
 					return false;
 				}
@@ -167,7 +167,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (!Rendered)
+				if (!Rendered && !HasPropertyValue("style"))
 				{
 					return "";
 				}
@@ -185,7 +185,7 @@ namespace Smart.Blazor
 
 			get
 			{
-				if (!Rendered)
+				if (!Rendered && !HasPropertyValue("className"))
 				{
 					return "";
 				}

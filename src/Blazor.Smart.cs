@@ -74,10 +74,10 @@ namespace Smart.Blazor
         public DropDownButtonPosition DropDownButtonPosition
         { 
             // Before the first render the browser element holds no value yet, so the getter
-            // returns the fixed default "right" instead of reading the property; after render, a
+            // returns the fixed default "right" when no value was assigned; after render, a
             // string with no "DropDownButtonPosition." entry in EnumMapping throws
             // KeyNotFoundException.
-            get { if (Rendered) { var value = GetPropertyValue<string>("dropDownButtonPosition"); return (DropDownButtonPosition)EnumMapping["DropDownButtonPosition." + value]; } else { return (DropDownButtonPosition)EnumMapping["DropDownButtonPosition.right"];  } }
+            get { if (Rendered || HasPropertyValue("dropDownButtonPosition")) { var value = GetPropertyValue<string>("dropDownButtonPosition"); return (DropDownButtonPosition)EnumMapping["DropDownButtonPosition." + value]; } else { return (DropDownButtonPosition)EnumMapping["DropDownButtonPosition.right"];  } }
             // A value found in EnumMapping is stored as its lower-case string, such as Left
             // becoming "left"; any other value is stored as the raw enum, which the getter cannot
             // read back through the mapping.
@@ -190,10 +190,10 @@ namespace Smart.Blazor
         [JsonPropertyName("queryMode")]
         public MultiComboInputQueryMode QueryMode
         { 
-            // Before the first render the getter returns ContainsIgnoreCase without reading the
-            // stored value; after render the stored string must match one of the
+            // Before the first render the getter returns ContainsIgnoreCase when no value was
+            // assigned; after render the stored string must match one of the
             // "MultiComboInputQueryMode." keys, for example "startsWith" maps to StartsWith.
-            get { if (Rendered) { var value = GetPropertyValue<string>("queryMode"); return (MultiComboInputQueryMode)EnumMapping["MultiComboInputQueryMode." + value]; } else { return (MultiComboInputQueryMode)EnumMapping["MultiComboInputQueryMode.containsIgnoreCase"];  } }
+            get { if (Rendered || HasPropertyValue("queryMode")) { var value = GetPropertyValue<string>("queryMode"); return (MultiComboInputQueryMode)EnumMapping["MultiComboInputQueryMode." + value]; } else { return (MultiComboInputQueryMode)EnumMapping["MultiComboInputQueryMode.containsIgnoreCase"];  } }
             set { if (EnumMapping.ContainsKey(value)) { var enumValue = (string)EnumMapping[value]; SetPropertyValue("queryMode", enumValue); } else { SetPropertyValue("queryMode", value); } }
         }
 
@@ -270,9 +270,9 @@ namespace Smart.Blazor
         [JsonPropertyName("inputTagsMode")]
         public MultiComboInputInputTagsMode InputTagsMode
         { 
-            // Before the first render the getter returns Many without reading the stored value;
+            // Before the first render the getter returns Many when no value was assigned;
             // after render only "one" and "many" resolve, and any other stored string throws.
-            get { if (Rendered) { var value = GetPropertyValue<string>("inputTagsMode"); return (MultiComboInputInputTagsMode)EnumMapping["MultiComboInputInputTagsMode." + value]; } else { return (MultiComboInputInputTagsMode)EnumMapping["MultiComboInputInputTagsMode.many"];  } }
+            get { if (Rendered || HasPropertyValue("inputTagsMode")) { var value = GetPropertyValue<string>("inputTagsMode"); return (MultiComboInputInputTagsMode)EnumMapping["MultiComboInputInputTagsMode." + value]; } else { return (MultiComboInputInputTagsMode)EnumMapping["MultiComboInputInputTagsMode.many"];  } }
             set { if (EnumMapping.ContainsKey(value)) { var enumValue = (string)EnumMapping[value]; SetPropertyValue("inputTagsMode", enumValue); } else { SetPropertyValue("inputTagsMode", value); } }
         }
 

@@ -38,7 +38,7 @@ namespace Smart.Blazor
         [System.Text.Json.Serialization.JsonPropertyName("expandedIndexes")]
         public int[] ExpandedIndexes { get { return GetPropertyValue<int[]>("expandedIndexes");} set { SetPropertyValue<int[]>("expandedIndexes", value); } }        [Parameter]
         [System.Text.Json.Serialization.JsonPropertyName("expandMode")]
-        public AccordionExpandMode ExpandMode { get {{ if(Rendered){ string __enumString = GetPropertyValue<System.String>("expandMode"); return (AccordionExpandMode)EnumMapping["AccordionExpandMode."+__enumString]; } return (AccordionExpandMode)EnumMapping["AccordionExpandMode.singleFitHeight"]; } } 
+        public AccordionExpandMode ExpandMode { get {{ if(Rendered || HasPropertyValue("expandMode")){ string __enumString = GetPropertyValue<System.String>("expandMode"); return (AccordionExpandMode)EnumMapping["AccordionExpandMode."+__enumString]; } return (AccordionExpandMode)EnumMapping["AccordionExpandMode.singleFitHeight"]; } } 
             set
             {
                 // EnumMapping holds both directions in one dictionary: enum to browser string, and

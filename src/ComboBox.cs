@@ -51,10 +51,10 @@ namespace Smart.Blazor
         public AutoComplete AutoComplete
         {
             // Before the first render the enum table may be empty, so the getter returns the fixed
-            // default "none" instead of looking up a live value.
+            // default "none" when no value was assigned.
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("autoComplete"))
                 {
                     var value = GetPropertyValue<string>("autoComplete");
                     // The string from the script is prefixed with the enum type name to form a key
@@ -221,9 +221,8 @@ namespace Smart.Blazor
         {
             get
             {
-                // Before the first render this getter returns "right" without reading the stored
-                // value.
-                if (Rendered)
+                // Before the first render this getter returns "right" when no value was assigned.
+                if (Rendered || HasPropertyValue("dropDownButtonPosition"))
                 {
                     var value = GetPropertyValue<string>("dropDownButtonPosition");
                     return (DropDownButtonPosition)EnumMapping[$"DropDownButtonPosition.{value}"];
@@ -333,8 +332,9 @@ namespace Smart.Blazor
         {
             get
             {
-                // Before the first render this getter returns the fixed default "default".
-                if (Rendered)
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default "default".
+                if (Rendered || HasPropertyValue("dropDownOpenMode"))
                 {
                     var value = GetPropertyValue<string>("dropDownOpenMode");
                     return (DropDownOpenMode)EnumMapping[$"DropDownOpenMode.{value}"];
@@ -394,8 +394,9 @@ namespace Smart.Blazor
         {
             get
             {
-                // Before the first render this getter returns the fixed default "auto".
-                if (Rendered)
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default "auto".
+                if (Rendered || HasPropertyValue("dropDownPosition"))
                 {
                     var value = GetPropertyValue<string>("dropDownPosition");
                     // A value such as "overlay-top" becomes the key
@@ -442,7 +443,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("escKeyMode"))
                 {
                     var value = GetPropertyValue<string>("escKeyMode");
                     return (ComboBoxEscKeyMode)EnumMapping[$"ComboBoxEscKeyMode.{value}"];
@@ -502,13 +503,13 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("filterMode"))
                 {
                     var value = GetPropertyValue<string>("filterMode");
                     return (FilterMode)EnumMapping[$"FilterMode.{value}"];
                 }
-                // Before the first render this getter returns the fixed default
-                // startsWithIgnoreCase.
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default startsWithIgnoreCase.
                 return (FilterMode)EnumMapping["FilterMode.startsWithIgnoreCase"];
             }
             set
@@ -580,12 +581,13 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("horizontalScrollBarVisibility"))
                 {
                     var value = GetPropertyValue<string>("horizontalScrollBarVisibility");
                     return (HorizontalScrollBarVisibility)EnumMapping[$"HorizontalScrollBarVisibility.{value}"];
                 }
-                // Before the first render this getter returns the fixed default "auto".
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default "auto".
                 return (HorizontalScrollBarVisibility)EnumMapping["HorizontalScrollBarVisibility.auto"];
             }
             set
@@ -657,13 +659,13 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("incrementalSearchMode"))
                 {
                     var value = GetPropertyValue<string>("incrementalSearchMode");
                     return (SearchMode)EnumMapping[$"SearchMode.{value}"];
                 }
-                // Before the first render this getter returns the fixed default
-                // startsWithIgnoreCase from SearchMode.
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default startsWithIgnoreCase from SearchMode.
                 return (SearchMode)EnumMapping["SearchMode.startsWithIgnoreCase"];
             }
             set
@@ -703,12 +705,13 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("itemMeasureMode"))
                 {
                     var value = GetPropertyValue<string>("itemMeasureMode");
                     return (ListItemMeasureMode)EnumMapping[$"ListItemMeasureMode.{value}"];
                 }
-                // Before the first render this getter returns the fixed default "auto".
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default "auto".
                 return (ListItemMeasureMode)EnumMapping["ListItemMeasureMode.auto"];
             }
             set
@@ -796,12 +799,13 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("loadingIndicatorPosition"))
                 {
                     var value = GetPropertyValue<string>("loadingIndicatorPosition");
                     return (VerticalAlignment)EnumMapping[$"VerticalAlignment.{value}"];
                 }
-                // Before the first render this getter returns the fixed default "center".
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default "center".
                 return (VerticalAlignment)EnumMapping["VerticalAlignment.center"];
             }
             set
@@ -937,7 +941,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("resizeMode"))
                 {
                     var value = GetPropertyValue<string>("resizeMode");
                     return (ResizeMode)EnumMapping[$"ResizeMode.{value}"];
@@ -965,12 +969,13 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("selectionDisplayMode"))
                 {
                     var value = GetPropertyValue<string>("selectionDisplayMode");
                     return (SelectionDisplayMode)EnumMapping[$"SelectionDisplayMode.{value}"];
                 }
-                // Before the first render this getter returns the fixed default "plain".
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default "plain".
                 return (SelectionDisplayMode)EnumMapping["SelectionDisplayMode.plain"];
             }
             set
@@ -1026,12 +1031,13 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("selectionMode"))
                 {
                     var value = GetPropertyValue<string>("selectionMode");
                     return (ListSelectionMode)EnumMapping[$"ListSelectionMode.{value}"];
                 }
-                // Before the first render this getter returns the fixed default "one".
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default "one".
                 return (ListSelectionMode)EnumMapping["ListSelectionMode.one"];
             }
             set
@@ -1167,12 +1173,13 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("verticalScrollBarVisibility"))
                 {
                     var value = GetPropertyValue<string>("verticalScrollBarVisibility");
                     return (VerticalScrollBarVisibility)EnumMapping[$"VerticalScrollBarVisibility.{value}"];
                 }
-                // Before the first render this getter returns the fixed default "auto".
+                // Before the first render, with no value assigned, this getter returns the fixed
+                // default "auto".
                 return (VerticalScrollBarVisibility)EnumMapping["VerticalScrollBarVisibility.auto"];
             }
             set

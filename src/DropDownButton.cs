@@ -63,9 +63,9 @@ namespace Smart.Blazor
             get
             {
                 // Until the first render the client element holds no values, so the getter returns
-                // a fixed default. It only reads and maps the client's string once Rendered is
-                // true.
-                if (Rendered)
+                // a fixed default when no value was assigned. It reads and maps the client's
+                // string once Rendered is true.
+                if (Rendered || HasPropertyValue("dropDownButtonPosition"))
                 {
                     string value = GetPropertyValue<string>("dropDownButtonPosition");
                     // The lookup key is the enum type name, a dot and the client string, for
@@ -171,8 +171,9 @@ namespace Smart.Blazor
             get
             {
                 // The getter follows the same rule as DropDownButtonPosition: it returns the fixed
-                // default until rendered, then maps "DropDownOpenMode." plus the client string.
-                if (Rendered)
+                // default until rendered when no value was assigned, then maps "DropDownOpenMode."
+                // plus the client string.
+                if (Rendered || HasPropertyValue("dropDownOpenMode"))
                 {
                     string value = GetPropertyValue<string>("dropDownOpenMode");
                     return (DropDownOpenMode)EnumMapping["DropDownOpenMode." + value];
@@ -228,9 +229,10 @@ namespace Smart.Blazor
         {
             get
             {
-                // The getter returns the default before the first render and the mapped client
-                // string after it. Client strings include hyphenated forms such as "overlay-top".
-                if (Rendered)
+                // The getter returns the default before the first render when no value was
+                // assigned, and the mapped client string after it. Client strings include hyphenated
+                // forms such as "overlay-top".
+                if (Rendered || HasPropertyValue("dropDownPosition"))
                 {
                     string value = GetPropertyValue<string>("dropDownPosition");
                     return (DropDownPosition)EnumMapping["DropDownPosition." + value];
@@ -288,9 +290,9 @@ namespace Smart.Blazor
         {
             get
             {
-                // The getter returns the default before the first render, then maps
-                // "HorizontalScrollBarVisibility." plus the client string.
-                if (Rendered)
+                // The getter returns the default before the first render when no value was
+                // assigned, then maps "HorizontalScrollBarVisibility." plus the client string.
+                if (Rendered || HasPropertyValue("horizontalScrollBarVisibility"))
                 {
                     string value = GetPropertyValue<string>("horizontalScrollBarVisibility");
                     return (HorizontalScrollBarVisibility)EnumMapping["HorizontalScrollBarVisibility." + value];
@@ -390,7 +392,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("resizeMode"))
                 {
                     string value = GetPropertyValue<string>("resizeMode");
                     return (ResizeMode)EnumMapping["ResizeMode." + value];
@@ -462,9 +464,9 @@ namespace Smart.Blazor
         {
             get
             {
-                // The getter returns the default before the first render, then maps
-                // "VerticalScrollBarVisibility." plus the client string.
-                if (Rendered)
+                // The getter returns the default before the first render when no value was
+                // assigned, then maps "VerticalScrollBarVisibility." plus the client string.
+                if (Rendered || HasPropertyValue("verticalScrollBarVisibility"))
                 {
                     string value = GetPropertyValue<string>("verticalScrollBarVisibility");
                     return (VerticalScrollBarVisibility)EnumMapping["VerticalScrollBarVisibility." + value];

@@ -161,9 +161,9 @@ namespace Smart.Blazor
 			get
 			{
 				// Before the first render the browser element does not exist and the enum mappings
-				// may not be registered, so a fixed default is returned instead of the stored
-				// value.
-				if (Rendered)
+				// may not be registered, so a fixed default is returned when no value was
+				// assigned.
+				if (Rendered || HasPropertyValue("dropDownButtonPosition"))
 				{
 					string currentEnum = GetPropertyValue<string>("dropDownButtonPosition");
 					// The stored string is qualified with the enum type name before lookup. For
@@ -293,7 +293,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("dropDownOpenMode"))
 				{
 					string currentEnum = GetPropertyValue<string>("dropDownOpenMode");
 					// The lookup throws KeyNotFoundException if the stored string has no
@@ -365,7 +365,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("dropDownPosition"))
 				{
 					string currentEnum = GetPropertyValue<string>("dropDownPosition");
 					// Hyphenated browser names are part of the key. For example, OverlayTop is
@@ -456,7 +456,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("filterMode"))
 				{
 					string currentEnum = GetPropertyValue<string>("filterMode");
 					// FilterMode and SearchMode share the browser strings such as "contains", so
@@ -549,7 +549,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("horizontalScrollBarVisibility"))
 				{
 					string currentEnum = GetPropertyValue<string>("horizontalScrollBarVisibility");
 					return (HorizontalScrollBarVisibility)BaseComponent.EnumMapping["HorizontalScrollBarVisibility." + currentEnum];
@@ -619,7 +619,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("incrementalSearchMode"))
 				{
 					string currentEnum = GetPropertyValue<string>("incrementalSearchMode");
 					return (SearchMode)BaseComponent.EnumMapping["SearchMode." + currentEnum];
@@ -671,7 +671,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("itemMeasureMode"))
 				{
 					string currentEnum = GetPropertyValue<string>("itemMeasureMode");
 					return (ListItemMeasureMode)BaseComponent.EnumMapping["ListItemMeasureMode." + currentEnum];
@@ -777,7 +777,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("loadingIndicatorPosition"))
 				{
 					string currentEnum = GetPropertyValue<string>("loadingIndicatorPosition");
 					return (VerticalAlignment)BaseComponent.EnumMapping["VerticalAlignment." + currentEnum];
@@ -919,7 +919,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("resizeMode"))
 				{
 					string currentEnum = GetPropertyValue<string>("resizeMode");
 					return (ResizeMode)BaseComponent.EnumMapping["ResizeMode." + currentEnum];
@@ -953,7 +953,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("selectionDisplayMode"))
 				{
 					string currentEnum = GetPropertyValue<string>("selectionDisplayMode");
 					return (SelectionDisplayMode)BaseComponent.EnumMapping["SelectionDisplayMode." + currentEnum];
@@ -1023,7 +1023,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("selectionMode"))
 				{
 					string currentEnum = GetPropertyValue<string>("selectionMode");
 					return (ListSelectionMode)BaseComponent.EnumMapping["ListSelectionMode." + currentEnum];
@@ -1179,7 +1179,7 @@ namespace Smart.Blazor
 		{
 			get
 			{
-				if (Rendered)
+				if (Rendered || HasPropertyValue("verticalScrollBarVisibility"))
 				{
 					string currentEnum = GetPropertyValue<string>("verticalScrollBarVisibility");
 					return (VerticalScrollBarVisibility)BaseComponent.EnumMapping["VerticalScrollBarVisibility." + currentEnum];

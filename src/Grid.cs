@@ -317,11 +317,11 @@ namespace Smart.Blazor
         {
             get
             {
-                // Before the first render this returns the physical mode whatever was stored.
+                // Before the first render, with nothing stored, this returns the physical mode.
                 // After rendering, the stored text is turned back into the enum by looking up
                 // "Scrolling." plus that text. A stored "virtual", for example, is looked up as
                 // "Scrolling.virtual".
-                if (Rendered)
+                if (Rendered || HasPropertyValue("scrolling"))
                 {
                     var fieldValue = GetPropertyValue<string>("scrolling");
                     return (Scrolling)BaseComponent.EnumMapping["Scrolling." + fieldValue];

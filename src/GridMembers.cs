@@ -19,7 +19,7 @@ namespace Smart.Blazor
         private string title = !License.Valid ? "You are using a Trial version of https://www.componentvendor.example/" : "";
 
         // Registered on construction, so Scrolling set before the first render is stored as the
-        // element's text and its getter finds "Scrolling.physical".
+        // element's text and its getter finds the key of that text, or "Scrolling.physical".
         public Grid()
         {
             AddEnumMapping();

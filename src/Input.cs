@@ -122,10 +122,10 @@ public class Input : BaseComponent, IInputProperties
         get
         {
             // Before the first render the client element has nothing to read, so the getter falls
-            // back to the "none" entry. After the first render, the client string becomes a lookup
-            // key, so "left" turns into "DropDownButtonPosition.left". That lookup needs a
-            // matching entry in AddEnumMapping.
-            if (Rendered)
+            // back to the "none" entry when no value was assigned. After the first render, the
+            // client string becomes a lookup key, so "left" turns into
+            // "DropDownButtonPosition.left". That lookup needs a matching entry in AddEnumMapping.
+            if (Rendered || HasPropertyValue("dropDownButtonPosition"))
             {
                 string value = this.GetPropertyValue<string>("dropDownButtonPosition");
                 return (DropDownButtonPosition)EnumMapping["DropDownButtonPosition." + value];
@@ -312,9 +312,9 @@ public class Input : BaseComponent, IInputProperties
         get
         {
             // This works like the DropDownButtonPosition getter. Before rendering it returns the
-            // containsIgnoreCase entry. After rendering it maps the client string through a key
-            // such as "InputQueryMode.startsWith".
-            if (Rendered)
+            // containsIgnoreCase entry when no value was assigned. After rendering it maps the
+            // client string through a key such as "InputQueryMode.startsWith".
+            if (Rendered || HasPropertyValue("queryMode"))
             {
                 string value = this.GetPropertyValue<string>("queryMode");
                 return (InputQueryMode)EnumMapping["InputQueryMode." + value];

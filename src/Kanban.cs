@@ -177,10 +177,10 @@ namespace Smart.Blazor
 
             get
             {
-                // Before the first render, the stored value is not read and the default, None, is
+                // Before the first render, with no value stored, the default, None, is
                 // returned. After it, the stored widget string is mapped back. For example, "top"
                 // becomes the key "KanbanHeaderPosition.top", which gives Top.
-                if (Rendered)
+                if (Rendered || HasPropertyValue("headerPosition"))
                 {
                     string value = GetPropertyValue<string>("headerPosition");
                         // A stored string with no matching "KanbanHeaderPosition.<value>" entry
@@ -201,9 +201,8 @@ namespace Smart.Blazor
 
             get
             {
-                // Before the first render this always reports Columns, whatever value was
-                // assigned.
-                if (Rendered)
+                // Before the first render, with no value assigned, this reports Columns.
+                if (Rendered || HasPropertyValue("hierarchy"))
                 {
                     string value = GetPropertyValue<string>("hierarchy");
                         return (KanbanHierarchy)EnumMapping["KanbanHierarchy." + value];
@@ -221,8 +220,8 @@ namespace Smart.Blazor
 
             get
             {
-                // Before the first render this always reports ZeroOrOne.
-                if (Rendered)
+                // Before the first render, with no value assigned, this reports ZeroOrOne.
+                if (Rendered || HasPropertyValue("selectionMode"))
                 {
                     string value = GetPropertyValue<string>("selectionMode");
                         return (KanbanSelectionMode)EnumMapping["KanbanSelectionMode." + value];
@@ -333,9 +332,10 @@ namespace Smart.Blazor
 
             get
             {
-                // Before the first render this always reports the value mapped from
-                // "KanbanTaskPosition.false". No entry under that key is added in AddEnumMapping.
-                if (Rendered)
+                // Before the first render, with no value assigned, this reports the value mapped
+                // from "KanbanTaskPosition.false". No entry under that key is added in
+                // AddEnumMapping.
+                if (Rendered || HasPropertyValue("taskPosition"))
                 {
                     string value = GetPropertyValue<string>("taskPosition");
                         return (KanbanTaskPosition)EnumMapping["KanbanTaskPosition." + value];

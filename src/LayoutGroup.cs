@@ -93,8 +93,8 @@ namespace Smart.Blazor
             get
             {
                 // Before the first render the script holds no value to read, so the getter falls
-                // back to vertical whatever was set.
-                if (Rendered)
+                // back to vertical when no value was set.
+                if (Rendered || HasPropertyValue("orientation"))
                 {
                     string value = GetPropertyValue<string>("orientation");
                     // The script side reports orientation as the lower-case name, so the lookup

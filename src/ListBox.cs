@@ -196,8 +196,8 @@ namespace Smart.Blazor
             get
             { 
                 // Same Rendered split as DropAction. Before render the getter returns a fixed
-                // default and ignores any earlier set.
-                if(Rendered)
+                // default when no value was set.
+                if(Rendered || HasPropertyValue("dropAction"))
                 {
                     // After render, the element holds the lowercase string form, for example
                     // "copy". Prefixing the enum type name gives the key "ListBoxDropAction.copy",
@@ -209,8 +209,7 @@ namespace Smart.Blazor
                 else
                 {
                     // Before the first render there is no element to read, so the getter reports
-                    // move as the default. The value set through the setter is not echoed back at
-                    // this point.
+                    // move as the default when no value was set.
                     return (ListBoxDropAction)EnumMapping["ListBoxDropAction.move"];
                 }
             }
@@ -280,9 +279,10 @@ namespace Smart.Blazor
         {
             get
             { 
-                // Before render this returns containsIgnoreCase. Afterwards it reads the element's
-                // string and resolves "FilterMode." plus that string through EnumMapping.
-                if(Rendered)
+                // Before render, with no value set, this returns containsIgnoreCase. Afterwards it
+                // reads the element's string and resolves "FilterMode." plus that string through
+                // EnumMapping.
+                if(Rendered || HasPropertyValue("filterMode"))
                 {
                     string filterMode = GetPropertyValue<string>("filterMode");
                     return (FilterMode)EnumMapping["FilterMode." + filterMode];
@@ -354,9 +354,9 @@ namespace Smart.Blazor
         {
             get
             { 
-                // Before render this returns auto. Afterwards the element's string is looked up as
-                // "HorizontalScrollBarVisibility.<value>".
-                if(Rendered)
+                // Before render, with no value set, this returns auto. Afterwards the element's
+                // string is looked up as "HorizontalScrollBarVisibility.<value>".
+                if(Rendered || HasPropertyValue("horizontalScrollBarVisibility"))
                 {
                     string horizontalScrollBarVisibility = GetPropertyValue<string>("horizontalScrollBarVisibility");
                     return (HorizontalScrollBarVisibility)EnumMapping["HorizontalScrollBarVisibility." + horizontalScrollBarVisibility];
@@ -400,9 +400,10 @@ namespace Smart.Blazor
         {
             get
             { 
-                // Before render this returns startsWithIgnoreCase. SearchMode and FilterMode share
-                // member strings, so the type prefix is what keeps their EnumMapping keys apart.
-                if(Rendered)
+                // Before render, with no value set, this returns startsWithIgnoreCase. SearchMode
+                // and FilterMode share member strings, so the type prefix is what keeps their
+                // EnumMapping keys apart.
+                if(Rendered || HasPropertyValue("incrementalSearchMode"))
                 {
                     string incrementalSearchMode = GetPropertyValue<string>("incrementalSearchMode");
                     return (SearchMode)EnumMapping["SearchMode." + incrementalSearchMode];
@@ -446,9 +447,9 @@ namespace Smart.Blazor
         {
             get
             { 
-                // Before render this returns auto. Afterwards the key
+                // Before render, with no value set, this returns auto. Afterwards the key
                 // "ListItemMeasureMode.<value>" must be registered, or the lookup throws.
-                if(Rendered)
+                if(Rendered || HasPropertyValue("itemMeasureMode"))
                 {
                     string itemMeasureMode = GetPropertyValue<string>("itemMeasureMode");
                     return (ListItemMeasureMode)EnumMapping["ListItemMeasureMode." + itemMeasureMode];
@@ -506,9 +507,9 @@ namespace Smart.Blazor
         {
             get
             { 
-                // Before render this returns center. Afterwards the value resolves through
-                // "VerticalAlignment.<value>".
-                if(Rendered)
+                // Before render, with no value set, this returns center. Afterwards the value
+                // resolves through "VerticalAlignment.<value>".
+                if(Rendered || HasPropertyValue("loadingIndicatorPosition"))
                 {
                     string loadingIndicatorPosition = GetPropertyValue<string>("loadingIndicatorPosition");
                     return (VerticalAlignment)EnumMapping["VerticalAlignment." + loadingIndicatorPosition];
@@ -622,9 +623,9 @@ namespace Smart.Blazor
         {
             get
             { 
-                // Before render this returns oneOrManyExtended. Afterwards the value resolves
-                // through "ListSelectionMode.<value>".
-                if(Rendered)
+                // Before render, with no value set, this returns oneOrManyExtended. Afterwards the
+                // value resolves through "ListSelectionMode.<value>".
+                if(Rendered || HasPropertyValue("selectionMode"))
                 {
                     string selectionMode = GetPropertyValue<string>("selectionMode");
                     return (ListSelectionMode)EnumMapping["ListSelectionMode." + selectionMode];
@@ -654,9 +655,9 @@ namespace Smart.Blazor
         {
             get
             { 
-                // Before render this returns release. Afterwards the value resolves through
-                // "ListBoxSelectionChangeAction.<value>".
-                if(Rendered)
+                // Before render, with no value set, this returns release. Afterwards the value
+                // resolves through "ListBoxSelectionChangeAction.<value>".
+                if(Rendered || HasPropertyValue("selectionChangeAction"))
                 {
                     string selectionChangeAction = GetPropertyValue<string>("selectionChangeAction");
                     return (ListBoxSelectionChangeAction)EnumMapping["ListBoxSelectionChangeAction." + selectionChangeAction];
@@ -784,9 +785,9 @@ namespace Smart.Blazor
         {
             get
             { 
-                // Before render this returns auto. Afterwards the value resolves through
-                // "VerticalScrollBarVisibility.<value>".
-                if(Rendered)
+                // Before render, with no value set, this returns auto. Afterwards the value
+                // resolves through "VerticalScrollBarVisibility.<value>".
+                if(Rendered || HasPropertyValue("verticalScrollBarVisibility"))
                 {
                     string verticalScrollBarVisibility = GetPropertyValue<string>("verticalScrollBarVisibility");
                     return (VerticalScrollBarVisibility)EnumMapping["VerticalScrollBarVisibility." + verticalScrollBarVisibility];

@@ -48,12 +48,12 @@ namespace Smart.Blazor
         /// </summary>
         [Parameter]
        [JsonPropertyName("cutCopyMaskFormat")] public MaskedTextBoxCutCopyMaskFormat CutCopyMaskFormat {
-            // Before the first render the default is returned without reading storage. After it,
+            // Before the first render the default is returned when no value was assigned. Otherwise
             // the stored string is read and turned back into the enum.
             get {
                 // Rendered is set in OnAfterRender on the first render only, so until then this
-                // getter always returns ExcludePromptAndLiterals.
-                if (!Rendered) {
+                // getter returns ExcludePromptAndLiterals when no value was assigned.
+                if (!Rendered && !HasPropertyValue("cutCopyMaskFormat")) {
                     return (MaskedTextBoxCutCopyMaskFormat)EnumMapping["MaskedTextBoxCutCopyMaskFormat.excludePromptAndLiterals"];
                 }
 
@@ -85,9 +85,9 @@ namespace Smart.Blazor
         [Parameter]
        [JsonPropertyName("enterKeyBehavior")] public EnterKeyBehavior EnterKeyBehavior {
             get {
-                if (!Rendered) {
+                if (!Rendered && !HasPropertyValue("enterKeyBehavior")) {
                     // Same rule as CutCopyMaskFormat: Submit is reported until the component has
-                    // rendered.
+                    // rendered, when no value was assigned.
                     return (EnterKeyBehavior)EnumMapping["EnterKeyBehavior.submit"];
                 }
 
@@ -218,9 +218,9 @@ namespace Smart.Blazor
         [Parameter]
        [JsonPropertyName("textMaskFormat")] public MaskedTextBoxTextMaskFormat TextMaskFormat {
             get {
-                if (!Rendered) {
+                if (!Rendered && !HasPropertyValue("textMaskFormat")) {
                     // Same rule as CutCopyMaskFormat: ExcludePromptAndLiterals is reported until
-                    // the first render.
+                    // the first render, when no value was assigned.
                     return (MaskedTextBoxTextMaskFormat)EnumMapping["MaskedTextBoxTextMaskFormat.excludePromptAndLiterals"];
                 }
 

@@ -42,7 +42,7 @@ namespace Smart.Blazor
         /// Gets or sets a value indicating how the Menu will be checked/unchecked on item select in a multiple select scenario.
         /// </summary>
         [JsonPropertyName("checkMode"), Parameter]
-        public MenuCheckMode CheckMode { get { if (Rendered) { var value = GetPropertyValue<string>("checkMode"); return (MenuCheckMode)EnumMapping["MenuCheckMode." + value]; } return (MenuCheckMode)EnumMapping["MenuCheckMode.checkbox"]; } set { if (EnumMapping.ContainsKey(value)) { var _mappedValue = (string)EnumMapping[value]; SetPropertyValue("checkMode", _mappedValue); } else SetPropertyValue("checkMode", value); } }
+        public MenuCheckMode CheckMode { get { if (Rendered || HasPropertyValue("checkMode")) { var value = GetPropertyValue<string>("checkMode"); return (MenuCheckMode)EnumMapping["MenuCheckMode." + value]; } return (MenuCheckMode)EnumMapping["MenuCheckMode.checkbox"]; } set { if (EnumMapping.ContainsKey(value)) { var _mappedValue = (string)EnumMapping[value]; SetPropertyValue("checkMode", _mappedValue); } else SetPropertyValue("checkMode", value); } }
         /// <summary>
         /// Gets or sets a Boolean value indicating if the element box is disabled or not.
         /// </summary>

@@ -22,8 +22,8 @@ namespace Smart.Blazor
         public MultiColumnFilterPanelCloseButtonPosition CloseButtonPosition { get { 
             
             // After first render the value comes from the stored script string; before it, the
-            // getter ignores anything set and returns the Left default.
-            if(Rendered) { 
+            // getter returns the Left default when nothing was set.
+            if(Rendered || HasPropertyValue("closeButtonPosition")) { 
                                 var _prop = GetPropertyValue<string>("closeButtonPosition"); 
                                 return (MultiColumnFilterPanelCloseButtonPosition) EnumMapping[$"MultiColumnFilterPanelCloseButtonPosition.{_prop}"]; 
             
@@ -111,9 +111,9 @@ namespace Smart.Blazor
         [Parameter,JsonPropertyName("operator")]
         public MultiColumnFilterPanelOperator Operator { get { 
             
-            // Same pattern as CloseButtonPosition: the stored script string is read only once
-            // Rendered is true.
-            if(Rendered) { 
+            // Same pattern as CloseButtonPosition: the stored script string is read once
+            // Rendered is true or a value was set.
+            if(Rendered || HasPropertyValue("operator")) { 
                                 var _prop = GetPropertyValue<string>("operator"); 
                                 return (MultiColumnFilterPanelOperator) EnumMapping[$"MultiColumnFilterPanelOperator.{_prop}"]; 
             

@@ -50,7 +50,7 @@ namespace Smart.Blazor
         /// <value>The enterKeyBehavior.</value>
         [Parameter]
         [JsonPropertyName("enterKeyBehavior")]
-        public Smart.Blazor.EnterKeyBehavior EnterKeyBehavior { get { if(Rendered) { string value = GetPropertyValue<string>("enterKeyBehavior"); return (Smart.Blazor.EnterKeyBehavior) EnumMapping["EnterKeyBehavior." + value]; } return (Smart.Blazor.EnterKeyBehavior) EnumMapping["EnterKeyBehavior.submit"]; } set { if (EnumMapping.ContainsKey(value)) { string jsValue = (string) EnumMapping[value]; SetPropertyValue("enterKeyBehavior", jsValue); return;} SetPropertyValue("enterKeyBehavior", value); } }
+        public Smart.Blazor.EnterKeyBehavior EnterKeyBehavior { get { if(Rendered || HasPropertyValue("enterKeyBehavior")) { string value = GetPropertyValue<string>("enterKeyBehavior"); return (Smart.Blazor.EnterKeyBehavior) EnumMapping["EnterKeyBehavior." + value]; } return (Smart.Blazor.EnterKeyBehavior) EnumMapping["EnterKeyBehavior.submit"]; } set { if (EnumMapping.ContainsKey(value)) { string jsValue = (string) EnumMapping[value]; SetPropertyValue("enterKeyBehavior", jsValue); return;} SetPropertyValue("enterKeyBehavior", value); } }
 
         /// <summary>
         ///  Gets or sets the form ID of the parent HTML form element.
@@ -187,7 +187,7 @@ namespace Smart.Blazor
         /// <value>Determines the position of the tooltip relative to the component</value>
         [Parameter]
         [JsonPropertyName("tooltipPosition")]
-        public Smart.Blazor.PasswordTextBoxTooltipPosition TooltipPosition { get { if(Rendered) { string value = GetPropertyValue<string>("tooltipPosition"); return (Smart.Blazor.PasswordTextBoxTooltipPosition) EnumMapping["PasswordTextBoxTooltipPosition." + value]; } return (Smart.Blazor.PasswordTextBoxTooltipPosition) EnumMapping["PasswordTextBoxTooltipPosition.top"]; } set { if (EnumMapping.ContainsKey(value)) { string jsValue = (string) EnumMapping[value]; SetPropertyValue("tooltipPosition", jsValue); return;} SetPropertyValue("tooltipPosition", value); } }
+        public Smart.Blazor.PasswordTextBoxTooltipPosition TooltipPosition { get { if(Rendered || HasPropertyValue("tooltipPosition")) { string value = GetPropertyValue<string>("tooltipPosition"); return (Smart.Blazor.PasswordTextBoxTooltipPosition) EnumMapping["PasswordTextBoxTooltipPosition." + value]; } return (Smart.Blazor.PasswordTextBoxTooltipPosition) EnumMapping["PasswordTextBoxTooltipPosition.top"]; } set { if (EnumMapping.ContainsKey(value)) { string jsValue = (string) EnumMapping[value]; SetPropertyValue("tooltipPosition", jsValue); return;} SetPropertyValue("tooltipPosition", value); } }
 
         /// <summary>
         ///  Use a custom template to set the inner layout of the tooltip.

@@ -162,10 +162,10 @@ namespace Smart.Blazor
         public Smart.Blazor.PivotTableColumnTotalsPosition ColumnTotalsPosition
         {
             // Before the first render the widget has not reported any value, so the getter returns
-            // the documented default instead of reading storage.
+            // the documented default when no value was assigned.
             get 
             {
-                if (this.Rendered)
+                if (this.Rendered || HasPropertyValue("columnTotalsPosition"))
                 {
                     // After render the widget's string, such as "far", is mapped back through the
                     // reverse key "PivotTableColumnTotalsPosition.far". A string the mapping does
@@ -356,9 +356,8 @@ namespace Smart.Blazor
         {
             get 
             {
-                // Before the first render this reports "far" regardless of what was assigned,
-                // because the stored value is read only once the widget exists.
-                if (this.Rendered)
+                // Before the first render, with no value assigned, this reports "far".
+                if (this.Rendered || HasPropertyValue("designerPosition"))
                 {
                     var value = GetPropertyValue<string>("designerPosition");
                     return (PivotTableDesignerPosition)Smart.Blazor.BaseComponent.EnumMapping[ "PivotTableDesignerPosition." + value ];
@@ -422,10 +421,10 @@ namespace Smart.Blazor
         {
             get 
             {
-                // Before render the default is the member mapped from the string "null". After
-                // render a missing export format is looked up as "PivotTableDrillDownDataExport."
-                // followed by the widget's string.
-                if (this.Rendered)
+                // Before render, with no value assigned, the default is the member mapped from the
+                // string "null". After render a missing export format is looked up as
+                // "PivotTableDrillDownDataExport." followed by the widget's string.
+                if (this.Rendered || HasPropertyValue("drillDownDataExport"))
                 {
                     var value = GetPropertyValue<string>("drillDownDataExport");
                     return (PivotTableDrillDownDataExport)Smart.Blazor.BaseComponent.EnumMapping[ "PivotTableDrillDownDataExport." + value ];
@@ -536,8 +535,9 @@ namespace Smart.Blazor
         {
             get 
             {
-                // Before the first render this returns the member for "default".
-                if (this.Rendered)
+                // Before the first render, with no value assigned, this returns the member for
+                // "default".
+                if (this.Rendered || HasPropertyValue("groupLayout"))
                 {
                     var value = GetPropertyValue<string>("groupLayout");
                     return (PivotTableGroupLayout)Smart.Blazor.BaseComponent.EnumMapping[ "PivotTableGroupLayout." + value ];
@@ -712,9 +712,10 @@ namespace Smart.Blazor
         {
             get 
             {
-                // Before the first render this returns the member for "near". Afterwards it relies
-                // on the widget reporting one of the strings registered in AddEnumMapping.
-                if (this.Rendered)
+                // Before the first render, with no value assigned, this returns the member for
+                // "near". Afterwards it relies on the widget reporting one of the strings
+                // registered in AddEnumMapping.
+                if (this.Rendered || HasPropertyValue("rowTotalsPosition"))
                 {
                     var value = GetPropertyValue<string>("rowTotalsPosition");
                     return (PivotTableRowTotalsPosition)Smart.Blazor.BaseComponent.EnumMapping[ "PivotTableRowTotalsPosition." + value ];
@@ -762,9 +763,10 @@ namespace Smart.Blazor
         {
             get 
             {
-                // Before the first render this returns Many. After render the widget's string must
-                // be one of "many", "extended" or "cell" for the lookup to succeed.
-                if (this.Rendered)
+                // Before the first render, with no value assigned, this returns Many. After render
+                // the widget's string must be one of "many", "extended" or "cell" for the lookup to
+                // succeed.
+                if (this.Rendered || HasPropertyValue("selectionMode"))
                 {
                     var value = GetPropertyValue<string>("selectionMode");
                     return (PivotTableSelectionMode)Smart.Blazor.BaseComponent.EnumMapping[ "PivotTableSelectionMode." + value ];
@@ -796,9 +798,9 @@ namespace Smart.Blazor
         {
             get 
             {
-                // Before the first render this returns None. The live value is mapped back only
-                // once the widget exists.
-                if (this.Rendered)
+                // Before the first render, with no value assigned, this returns None. The live value
+                // is mapped back only once the widget exists.
+                if (this.Rendered || HasPropertyValue("sortMode"))
                 {
                     var value = GetPropertyValue<string>("sortMode");
                     return (PivotTableSortMode)Smart.Blazor.BaseComponent.EnumMapping[ "PivotTableSortMode." + value ];

@@ -51,9 +51,9 @@ namespace Smart.Blazor
         {
             get
             {
-                // Before the first render this always reports Change, whatever was assigned.
-                // Stored values are read only once the script element exists.
-                if (Rendered)
+                // Before the first render, with no value assigned, this reports Change.
+                // Stored values are read once assigned or once the script element exists.
+                if (Rendered || HasPropertyValue("applyMode"))
                 {
                     var queryBuilderApplyMode = GetPropertyValue<System.String>("applyMode");
 
@@ -241,8 +241,8 @@ namespace Smart.Blazor
         {
             get
             {
-                // As with ApplyMode, Dynamic is returned until the component has rendered.
-                if (Rendered)
+                // As with ApplyMode, Dynamic is returned before render when no value was assigned.
+                if (Rendered || HasPropertyValue("fieldsMode"))
                 {
                     var queryBuilderFieldsMode = GetPropertyValue<System.String>("fieldsMode");
 

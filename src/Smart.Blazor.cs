@@ -152,7 +152,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("displayMode"))
                 {
                     //Convert display mode string value to enum
                     var enumDisplayModeStringValue = GetPropertyValue<System.String>("displayMode");
@@ -162,8 +162,8 @@ namespace Smart.Blazor
                     return (CarouselDisplayMode) BaseComponent.EnumMapping["CarouselDisplayMode." + enumDisplayModeStringValue];
                 }
 
-                // Before the first render there is no element to ask, so the getter always reports
-                // the default mode.
+                // Before the first render there is no element to ask, so with no value assigned the
+                // getter reports the default mode.
                 return (CarouselDisplayMode) BaseComponent.EnumMapping["CarouselDisplayMode.default"];
             }
             set

@@ -61,9 +61,9 @@ namespace Smart.Blazor
         {
             get
             {
-                // Before the first render this getter never asks the browser and always returns
-                // TwelveHour, even after the setter has run.
-                if (Rendered)
+                // Before the first render this getter never asks the browser; it returns the
+                // assigned value, or TwelveHour when the setter has not run.
+                if (Rendered || HasPropertyValue("format"))
                 {
                     string jsValue = GetPropertyValue<string>("format");
                     // The browser string becomes the lookup key, e.g. "24-hour" gives
@@ -130,7 +130,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("selection"))
                 {
                     string jsValue = GetPropertyValue<string>("selection");
                     // A browser string missing from the table, e.g. anything but "hour" or
@@ -138,7 +138,7 @@ namespace Smart.Blazor
                     return (TimePickerSelection)EnumMapping["TimePickerSelection." + jsValue];
                 }
                     
-                // Before the first render this always returns Hour, whatever was assigned.
+                // Before the first render, with no value assigned, this returns Hour.
                 return (TimePickerSelection)EnumMapping["TimePickerSelection.hour"];
             }
             set
@@ -190,7 +190,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("view"))
                 {
                     string jsValue = GetPropertyValue<string>("view");
                     // The browser string is looked up as "ViewLayout." plus the string; only
@@ -199,7 +199,7 @@ namespace Smart.Blazor
                     return (ViewLayout)EnumMapping["ViewLayout." + jsValue];
                 }
                     
-                // Before the first render this always returns Portrait.
+                // Before the first render, with no value assigned, this returns Portrait.
                 return (ViewLayout)EnumMapping["ViewLayout.portrait"];
             }
             set

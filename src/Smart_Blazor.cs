@@ -88,13 +88,13 @@ namespace Smart.Blazor
         JsonPropertyName("dropDownButtonPosition")]
         public DropDownButtonPosition DropDownButtonPosition
         {
-            // Before the first render, the default Right is always reported, whatever was set.
+            // Before the first render, the default Right is reported when no value was set.
             // After render, the stored string is looked up as "DropDownButtonPosition." plus that
             // string. For example, "left" becomes the key "DropDownButtonPosition.left" and maps
             // to Left. A string with no such key throws a KeyNotFoundException.
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("dropDownButtonPosition"))
                 {
                     string value = GetPropertyValue<string>("dropDownButtonPosition");
                     return (DropDownButtonPosition)EnumMapping["DropDownButtonPosition." + value];
@@ -195,9 +195,9 @@ namespace Smart.Blazor
         }
 
         /// <summary>
-        /// Works the same way as DropDownButtonPosition. Before render the default
-        /// ContainsIgnoreCase is reported. After render the stored string must have a matching
-        /// "MultiInputQueryMode." key, or the lookup throws.
+        /// Works the same way as DropDownButtonPosition. Before render, with no value set,
+        /// the default ContainsIgnoreCase is reported. After render the stored string must
+        /// have a matching "MultiInputQueryMode." key, or the lookup throws.
         /// </summary>
         [Parameter,
         JsonPropertyName("queryMode")]
@@ -205,7 +205,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("queryMode"))
                 {
                     string value = GetPropertyValue<string>("queryMode");
                     return (MultiInputQueryMode)EnumMapping["MultiInputQueryMode." + value];

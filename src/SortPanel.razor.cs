@@ -32,14 +32,14 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("closeButtonPosition"))
                 {
                     string value = GetPropertyValue<string>("closeButtonPosition");
                     // The widget string must have a matching "SortPanelCloseButtonPosition."
                     // entry, or the lookup throws.
                     return (SortPanelCloseButtonPosition)EnumMapping["SortPanelCloseButtonPosition." + value];
                 }
-                // Default reported before the first render.
+                // Default reported before the first render when no value was assigned.
                 return (SortPanelCloseButtonPosition)EnumMapping["SortPanelCloseButtonPosition.left"];
             }
             set

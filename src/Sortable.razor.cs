@@ -41,7 +41,7 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("dragMode"))
                 {
                     string value = GetPropertyValue<string>("dragMode");
                     // Reads the widget's lower-case string and looks it up under
@@ -50,7 +50,7 @@ namespace Smart.Blazor
                     return (SortableDragMode)EnumMapping["SortableDragMode." + value];
                 }
                 // Before the first render the widget cannot be asked, so the getter reports the
-                // item default.
+                // item default when no value was assigned.
                 return (SortableDragMode)EnumMapping["SortableDragMode.item"];
             }
             set
@@ -76,14 +76,14 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("handlePosition"))
                 {
                     string value = GetPropertyValue<string>("handlePosition");
                     // Same lookup rule as DragMode: the widget string must have a matching
                     // "SortableHandlePosition." entry.
                     return (SortableHandlePosition)EnumMapping["SortableHandlePosition." + value];
                 }
-                // Default reported before the first render.
+                // Default reported before the first render when no value was assigned.
                 return (SortableHandlePosition)EnumMapping["SortableHandlePosition.right"];
             }
             set
@@ -107,14 +107,14 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("handleVisibility"))
                 {
                     string value = GetPropertyValue<string>("handleVisibility");
                     // The widget string must have a matching "SortableHandleVisibility." entry, or
                     // the lookup throws.
                     return (SortableHandleVisibility)EnumMapping["SortableHandleVisibility." + value];
                 }
-                // Default reported before the first render.
+                // Default reported before the first render when no value was assigned.
                 return (SortableHandleVisibility)EnumMapping["SortableHandleVisibility.hover"];
             }
             set
@@ -152,14 +152,14 @@ namespace Smart.Blazor
         {
             get
             {
-                if (Rendered)
+                if (Rendered || HasPropertyValue("mode"))
                 {
                     string value = GetPropertyValue<string>("mode");
                     // Mode is typed as Orientation, so its widget value is looked up under the
                     // "Orientation." keys.
                     return (Orientation)EnumMapping["Orientation." + value];
                 }
-                // Default reported before the first render.
+                // Default reported before the first render when no value was assigned.
                 return (Orientation)EnumMapping["Orientation.vertical"];
             }
             set

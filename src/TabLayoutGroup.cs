@@ -96,7 +96,7 @@ namespace Smart.Blazor
         {
             get
             {
-                 if (this.Rendered) {
+                 if (this.Rendered || this.HasPropertyValue("orientation")) {
                      var resultOrientation = this.GetPropertyValue<string>("orientation");
                      return (TabLayoutGroupOrientation)EnumMapping[$"TabLayoutGroupOrientation.{resultOrientation}"];
                  }
@@ -127,7 +127,7 @@ namespace Smart.Blazor
         {
             get
             {
-                 if (this.Rendered) {
+                 if (this.Rendered || this.HasPropertyValue("position")) {
                      var resultPosition = this.GetPropertyValue<string>("position");
                      return (TabLayoutGroupPosition)EnumMapping[$"TabLayoutGroupPosition.{resultPosition}"];
                  }
