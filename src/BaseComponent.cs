@@ -357,8 +357,8 @@ namespace Smart.Blazor
 				}
 				else if (type.Equals(typeof(Int32)))
 				{
-                    int result1;
-                    if (Int32.TryParse(result.GetValueOrDefault("value").ToString(), out result1))
+                    int intValue;
+                    if (Int32.TryParse(result.GetValueOrDefault("value").ToString(), out intValue))
 					{
 					    properties[result.GetValueOrDefault("name").ToString()] = Convert.ToInt32(result.GetValueOrDefault("value").ToString());
 					}
@@ -376,14 +376,14 @@ namespace Smart.Blazor
                     // An empty object "{}" stands for an empty list.
                     List<object> resultArray = result.GetValueOrDefault("value").ToString() != "{}" ? JsonSerializer.Deserialize<List<Object>>(result.GetValueOrDefault("value").ToString()) : new List<object>();
                     String[] elements = new string[resultArray.Count()];          
-                    string type1 = Convert.ToString(result.GetValueOrDefault("name").ToString());
+                    string propertyName = result.GetValueOrDefault("name").ToString();
                     for (int i = 0; i < resultArray.Count; i++)
                     {
                         elements[i] = Convert.ToString(resultArray[i]);
                     }
                     // Names containing "indexes" are stored as int[], except on components whose
                     // type is named "Tree". Each element must then parse as an int.
-                    if (type1.ToLower().IndexOf("indexes") >= 0 && this.GetType().Name != "Tree")
+                    if (propertyName.ToLower().IndexOf("indexes") >= 0 && this.GetType().Name != "Tree")
 					{
 					    int[] intResult = Array.ConvertAll(elements, s => int.Parse(s));                        
                         properties[result.GetValueOrDefault("name").ToString()] = intResult;
@@ -431,12 +431,12 @@ namespace Smart.Blazor
 			{
 				List<object> resultArray = result.GetValueOrDefault("value").ToString() != "{}" ? JsonSerializer.Deserialize<List<Object>>(result.GetValueOrDefault("value").ToString()) : new List<object>();
                 String[] elements = new string[resultArray.Count()];
-                string type = Convert.ToString(result.GetValueOrDefault("name").ToString());
+                string propertyName = result.GetValueOrDefault("name").ToString();
                 for (int i = 0; i < resultArray.Count; i++)
                 {
                     elements[i] = Convert.ToString(resultArray[i]);
                 }
-				if (type.ToLower().IndexOf("indexes") >= 0 && this.GetType().Name != "Tree")
+				if (propertyName.ToLower().IndexOf("indexes") >= 0 && this.GetType().Name != "Tree")
 				{
 					int[] intResult = Array.ConvertAll(elements, s => int.Parse(s));
                     properties[result.GetValueOrDefault("name").ToString()] = intResult;

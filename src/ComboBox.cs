@@ -70,8 +70,8 @@ namespace Smart.Blazor
                 // not, it stores the enum value itself.
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("autoComplete", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("autoComplete", enumValue);
                     return;
                 }
                 SetPropertyValue("autoComplete", value);
@@ -235,8 +235,8 @@ namespace Smart.Blazor
                 // raw enum value.
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("dropDownButtonPosition", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("dropDownButtonPosition", enumValue);
                     return;
                 }
                 SetPropertyValue("dropDownButtonPosition", value);
@@ -345,8 +345,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("dropDownOpenMode", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("dropDownOpenMode", enumValue);
                     return;
                 }
                 SetPropertyValue("dropDownOpenMode", value);
@@ -410,8 +410,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("dropDownPosition", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("dropDownPosition", enumValue);
                     return;
                 }
                 SetPropertyValue("dropDownPosition", value);
@@ -454,8 +454,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("escKeyMode", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("escKeyMode", enumValue);
                     return;
                 }
                 SetPropertyValue("escKeyMode", value);
@@ -516,8 +516,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("filterMode", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("filterMode", enumValue);
                     return;
                 }
                 SetPropertyValue("filterMode", value);
@@ -594,8 +594,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("horizontalScrollBarVisibility", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("horizontalScrollBarVisibility", enumValue);
                     return;
                 }
                 SetPropertyValue("horizontalScrollBarVisibility", value);
@@ -672,8 +672,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("incrementalSearchMode", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("incrementalSearchMode", enumValue);
                     return;
                 }
                 SetPropertyValue("incrementalSearchMode", value);
@@ -718,8 +718,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("itemMeasureMode", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("itemMeasureMode", enumValue);
                     return;
                 }
                 SetPropertyValue("itemMeasureMode", value);
@@ -812,8 +812,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("loadingIndicatorPosition", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("loadingIndicatorPosition", enumValue);
                     return;
                 }
                 SetPropertyValue("loadingIndicatorPosition", value);
@@ -952,8 +952,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("resizeMode", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("resizeMode", enumValue);
                     return;
                 }
                 SetPropertyValue("resizeMode", value);
@@ -982,8 +982,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("selectionDisplayMode", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("selectionDisplayMode", enumValue);
                     return;
                 }
                 SetPropertyValue("selectionDisplayMode", value);
@@ -1044,8 +1044,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("selectionMode", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("selectionMode", enumValue);
                     return;
                 }
                 SetPropertyValue("selectionMode", value);
@@ -1186,8 +1186,8 @@ namespace Smart.Blazor
             {
                 if (EnumMapping.ContainsKey(value))
                 {
-                    var value0 = (string)EnumMapping[value];
-                    SetPropertyValue("verticalScrollBarVisibility", value0);
+                    var enumValue = (string)EnumMapping[value];
+                    SetPropertyValue("verticalScrollBarVisibility", enumValue);
                     return;
                 }
                 SetPropertyValue("verticalScrollBarVisibility", value);
@@ -1858,13 +1858,13 @@ namespace Smart.Blazor
                 InitializeStorages(properties);
                 // Properties set before the first render are kept only in the bag. They reach the
                 // custom element through this serialized snapshot.
-                var properties1 = JsonSerializer.Serialize(properties);
+                var options = JsonSerializer.Serialize(properties);
                 // Sends the element id, the previous id, a fixed enum-name-to-string table, the
                 // serialized property bag and the .NET reference in one call. The table must stay
                 // in step with AddEnumMapping, because the page script and the C# getters and
                 // setters have to agree on the same strings. For example,
                 // DropDownPosition.OverlayTop is "overlay-top" in both places.
-                JSRunner.Initialize(ElementId, oldId, @"{""AutoComplete.None"":""none"",""AutoComplete.Auto"":""auto"",""AutoComplete.Inline"":""inline"",""AutoComplete.Manual"":""manual"",""DropDownButtonPosition.Left"":""left"",""DropDownButtonPosition.Right"":""right"",""DropDownButtonPosition.Top"":""top"",""DropDownButtonPosition.Bottom"":""bottom"",""DropDownOpenMode.None"":""none"",""DropDownOpenMode.Default"":""default"",""DropDownOpenMode.DropDownButton"":""dropDownButton"",""DropDownOpenMode.Auto"":""auto"",""DropDownPosition.Auto"":""auto"",""DropDownPosition.Top"":""top"",""DropDownPosition.Bottom"":""bottom"",""DropDownPosition.OverlayTop"":""overlay-top"",""DropDownPosition.OverlayCenter"":""overlay-center"",""DropDownPosition.OverlayBottom"":""overlay-bottom"",""DropDownPosition.CenterBottom"":""center-bottom"",""DropDownPosition.CenterTop"":""center-top"",""ComboBoxEscKeyMode.None"":""none"",""ComboBoxEscKeyMode.PreviousValue"":""previousValue"",""ComboBoxEscKeyMode.ClearValue"":""clearValue"",""FilterMode.Contains"":""contains"",""FilterMode.ContainsIgnoreCase"":""containsIgnoreCase"",""FilterMode.Custom"":""custom"",""FilterMode.DoesNotContain"":""doesNotContain"",""FilterMode.DoesNotContainIgnoreCase"":""doesNotContainIgnoreCase"",""FilterMode.Equals"":""equals"",""FilterMode.EqualsIgnoreCase"":""equalsIgnoreCase"",""FilterMode.StartsWith"":""startsWith"",""FilterMode.StartsWithIgnoreCase"":""startsWithIgnoreCase"",""FilterMode.EndsWith"":""endsWith"",""FilterMode.EndsWithIgnoreCase"":""endsWithIgnoreCase"",""HorizontalScrollBarVisibility.Auto"":""auto"",""HorizontalScrollBarVisibility.Disabled"":""disabled"",""HorizontalScrollBarVisibility.Hidden"":""hidden"",""HorizontalScrollBarVisibility.Visible"":""visible"",""SearchMode.Contains"":""contains"",""SearchMode.ContainsIgnoreCase"":""containsIgnoreCase"",""SearchMode.DoesNotContain"":""doesNotContain"",""SearchMode.DoesNotContainIgnoreCase"":""doesNotContainIgnoreCase"",""SearchMode.Equals"":""equals"",""SearchMode.EqualsIgnoreCase"":""equalsIgnoreCase"",""SearchMode.StartsWith"":""startsWith"",""SearchMode.StartsWithIgnoreCase"":""startsWithIgnoreCase"",""SearchMode.EndsWith"":""endsWith"",""SearchMode.EndsWithIgnoreCase"":""endsWithIgnoreCase"",""ListItemMeasureMode.Auto"":""auto"",""ListItemMeasureMode.Precise"":""precise"",""VerticalAlignment.Bottom"":""bottom"",""VerticalAlignment.Center"":""center"",""VerticalAlignment.Top"":""top"",""ResizeMode.None"":""none"",""ResizeMode.Horizontal"":""horizontal"",""ResizeMode.Vertical"":""vertical"",""ResizeMode.Both"":""both"",""SelectionDisplayMode.Plain"":""plain"",""SelectionDisplayMode.Placeholder"":""placeholder"",""SelectionDisplayMode.Tokens"":""tokens"",""ListSelectionMode.None"":""none"",""ListSelectionMode.OneOrManyExtended"":""oneOrManyExtended"",""ListSelectionMode.ZeroOrMany"":""zeroOrMany"",""ListSelectionMode.OneOrMany"":""oneOrMany"",""ListSelectionMode.ZeroOrOne"":""zeroOrOne"",""ListSelectionMode.One"":""one"",""ListSelectionMode.CheckBox"":""checkBox"",""ListSelectionMode.RadioButton"":""radioButton"",""VerticalScrollBarVisibility.Auto"":""auto"",""VerticalScrollBarVisibility.Disabled"":""disabled"",""VerticalScrollBarVisibility.Hidden"":""hidden"",""VerticalScrollBarVisibility.Visible"":""visible""}", properties1, objRef);
+                JSRunner.Initialize(ElementId, oldId, @"{""AutoComplete.None"":""none"",""AutoComplete.Auto"":""auto"",""AutoComplete.Inline"":""inline"",""AutoComplete.Manual"":""manual"",""DropDownButtonPosition.Left"":""left"",""DropDownButtonPosition.Right"":""right"",""DropDownButtonPosition.Top"":""top"",""DropDownButtonPosition.Bottom"":""bottom"",""DropDownOpenMode.None"":""none"",""DropDownOpenMode.Default"":""default"",""DropDownOpenMode.DropDownButton"":""dropDownButton"",""DropDownOpenMode.Auto"":""auto"",""DropDownPosition.Auto"":""auto"",""DropDownPosition.Top"":""top"",""DropDownPosition.Bottom"":""bottom"",""DropDownPosition.OverlayTop"":""overlay-top"",""DropDownPosition.OverlayCenter"":""overlay-center"",""DropDownPosition.OverlayBottom"":""overlay-bottom"",""DropDownPosition.CenterBottom"":""center-bottom"",""DropDownPosition.CenterTop"":""center-top"",""ComboBoxEscKeyMode.None"":""none"",""ComboBoxEscKeyMode.PreviousValue"":""previousValue"",""ComboBoxEscKeyMode.ClearValue"":""clearValue"",""FilterMode.Contains"":""contains"",""FilterMode.ContainsIgnoreCase"":""containsIgnoreCase"",""FilterMode.Custom"":""custom"",""FilterMode.DoesNotContain"":""doesNotContain"",""FilterMode.DoesNotContainIgnoreCase"":""doesNotContainIgnoreCase"",""FilterMode.Equals"":""equals"",""FilterMode.EqualsIgnoreCase"":""equalsIgnoreCase"",""FilterMode.StartsWith"":""startsWith"",""FilterMode.StartsWithIgnoreCase"":""startsWithIgnoreCase"",""FilterMode.EndsWith"":""endsWith"",""FilterMode.EndsWithIgnoreCase"":""endsWithIgnoreCase"",""HorizontalScrollBarVisibility.Auto"":""auto"",""HorizontalScrollBarVisibility.Disabled"":""disabled"",""HorizontalScrollBarVisibility.Hidden"":""hidden"",""HorizontalScrollBarVisibility.Visible"":""visible"",""SearchMode.Contains"":""contains"",""SearchMode.ContainsIgnoreCase"":""containsIgnoreCase"",""SearchMode.DoesNotContain"":""doesNotContain"",""SearchMode.DoesNotContainIgnoreCase"":""doesNotContainIgnoreCase"",""SearchMode.Equals"":""equals"",""SearchMode.EqualsIgnoreCase"":""equalsIgnoreCase"",""SearchMode.StartsWith"":""startsWith"",""SearchMode.StartsWithIgnoreCase"":""startsWithIgnoreCase"",""SearchMode.EndsWith"":""endsWith"",""SearchMode.EndsWithIgnoreCase"":""endsWithIgnoreCase"",""ListItemMeasureMode.Auto"":""auto"",""ListItemMeasureMode.Precise"":""precise"",""VerticalAlignment.Bottom"":""bottom"",""VerticalAlignment.Center"":""center"",""VerticalAlignment.Top"":""top"",""ResizeMode.None"":""none"",""ResizeMode.Horizontal"":""horizontal"",""ResizeMode.Vertical"":""vertical"",""ResizeMode.Both"":""both"",""SelectionDisplayMode.Plain"":""plain"",""SelectionDisplayMode.Placeholder"":""placeholder"",""SelectionDisplayMode.Tokens"":""tokens"",""ListSelectionMode.None"":""none"",""ListSelectionMode.OneOrManyExtended"":""oneOrManyExtended"",""ListSelectionMode.ZeroOrMany"":""zeroOrMany"",""ListSelectionMode.OneOrMany"":""oneOrMany"",""ListSelectionMode.ZeroOrOne"":""zeroOrOne"",""ListSelectionMode.One"":""one"",""ListSelectionMode.CheckBox"":""checkBox"",""ListSelectionMode.RadioButton"":""radioButton"",""VerticalScrollBarVisibility.Auto"":""auto"",""VerticalScrollBarVisibility.Disabled"":""disabled"",""VerticalScrollBarVisibility.Hidden"":""hidden"",""VerticalScrollBarVisibility.Visible"":""visible""}", options, objRef);
                 // The resize handler is always registered. Every other event is registered only
                 // when its EventCallback parameter has a delegate, so unused events never cross
                 // into .NET.
@@ -1966,13 +1966,13 @@ namespace Smart.Blazor
                 {
                     // The C# event gets a flat copy of the detail fields, not the Event
                     // dictionary.
-                    var detail0 = new ComboBoxChangedEventArgs
+                    var eventArgs = new ComboBoxChangedEventArgs
                     {
                         AddedItems = detail.AddedItems, Disabled = detail.Disabled, Index = detail.Index, Label = detail.Label, RemovedItems = detail.RemovedItems, Selected = detail.Selected, Value = detail.Value
                     };
                     // The C# event is raised synchronously before the EventCallback is awaited, so
                     // its subscribers always see the change first.
-                    Changed(this, detail0);
+                    Changed(this, eventArgs);
                 }
             }
             if (!OnChange.HasDelegate)
@@ -2068,11 +2068,11 @@ namespace Smart.Blazor
                 data["Detail"] = detail;
                 if (ItemClicked != null)
                 {
-                    var detail0 = new ComboBoxItemClickedEventArgs
+                    var eventArgs = new ComboBoxItemClickedEventArgs
                     {
                         Disabled = detail.Disabled, Index = detail.Index, Label = detail.Label, Selected = detail.Selected, Value = detail.Value
                     };
-                    ItemClicked(this, detail0);
+                    ItemClicked(this, eventArgs);
                 }
             }
             if (!OnItemClick.HasDelegate)
@@ -2161,11 +2161,11 @@ namespace Smart.Blazor
                 data["Detail"] = detail;
                 if (ResizeStarted != null)
                 {
-                    var detail0 = new ComboBoxResizeStartedEventArgs
+                    var eventArgs = new ComboBoxResizeStartedEventArgs
                     {
                         Position = detail.Position
                     };
-                    ResizeStarted(this, detail0);
+                    ResizeStarted(this, eventArgs);
                 }
             }
             if (!OnResizeStart.HasDelegate)
@@ -2198,11 +2198,11 @@ namespace Smart.Blazor
                 data["Detail"] = detail;
                 if (ResizeEnded != null)
                 {
-                    var detail0 = new ComboBoxResizeEndedEventArgs
+                    var eventArgs = new ComboBoxResizeEndedEventArgs
                     {
                         Position = detail.Position
                     };
-                    ResizeEnded(this, detail0);
+                    ResizeEnded(this, eventArgs);
                 }
             }
             if (!OnResizeEnd.HasDelegate)

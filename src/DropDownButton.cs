@@ -816,12 +816,12 @@ namespace Smart.Blazor
                      // ignored.
                      foreach (var item in properties[propertyName] as IEnumerable<object>)
                     {
-                        var isUtility2 = item as IUtility;
+                        var utility = item as IUtility;
 
-                        if (isUtility2 != null)
+                        if (utility != null)
                         {
-                            isUtility2.Initialize(this);
-                            InitializeStorages(isUtility2.Properties);
+                            utility.Initialize(this);
+                            InitializeStorages(utility.Properties);
                         }
                     }
                 }

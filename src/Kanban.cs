@@ -734,15 +734,15 @@ namespace Smart.Blazor
             {
                 // The detail is re-serialized with System.Text.Json and read back with Newtonsoft
                 // into the typed detail class.
-                string arg0 = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
-                Smart.Blazor.KanbanChangeEventDetail result0 = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanChangeEventDetail>(arg0);
+                string detailJson = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
+                Smart.Blazor.KanbanChangeEventDetail detail = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanChangeEventDetail>(detailJson);
                 // The typed detail is added under "Detail" with a capital D, next to the raw
                 // "detail" entry, so OnChange subscribers can read either one.
-                eventArgs["Detail"] = result0;
+                eventArgs["Detail"] = detail;
                 if (Changed != null)
                 {
                    // The synchronous C# event is raised before the EventCallback is awaited.
-                   var arg = new KanbanChangedEventArgs { OldValue = result0.OldValue, Task = result0.Task, Value = result0.Value};
+                   var arg = new KanbanChangedEventArgs { OldValue = detail.OldValue, Task = detail.Task, Value = detail.Value};
                    Changed(this, arg);
                 }
             }
@@ -796,13 +796,13 @@ namespace Smart.Blazor
             // Without a "detail" entry, DragEnded is not raised, but OnDragEnd still runs.
             if (eventArgs.ContainsKey("detail"))
             {
-                string arg0 = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
-                Smart.Blazor.KanbanDragEndEventDetail result0 = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanDragEndEventDetail>(arg0);
-                eventArgs["Detail"] = result0;
+                string detailJson = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
+                Smart.Blazor.KanbanDragEndEventDetail detail = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanDragEndEventDetail>(detailJson);
+                eventArgs["Detail"] = detail;
                 if (DragEnded != null)
                 {
                    // Target is copied only for drag end. Drag start has no Target.
-                   var arg = new KanbanDragEndedEventArgs { Container = result0.Container, Data = result0.Data, Item = result0.Item, Items = result0.Items, OriginalEvent = result0.OriginalEvent, PreviousContainer = result0.PreviousContainer, Target = result0.Target};
+                   var arg = new KanbanDragEndedEventArgs { Container = detail.Container, Data = detail.Data, Item = detail.Item, Items = detail.Items, OriginalEvent = detail.OriginalEvent, PreviousContainer = detail.PreviousContainer, Target = detail.Target};
                    DragEnded(this, arg);
                 }
             }
@@ -821,12 +821,12 @@ namespace Smart.Blazor
             // Without a "detail" entry, Dragging is not raised, but OnDragging still runs.
             if (eventArgs.ContainsKey("detail"))
             {
-                string arg0 = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
-                Smart.Blazor.KanbanDraggingEventDetail result0 = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanDraggingEventDetail>(arg0);
-                eventArgs["Detail"] = result0;
+                string detailJson = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
+                Smart.Blazor.KanbanDraggingEventDetail detail = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanDraggingEventDetail>(detailJson);
+                eventArgs["Detail"] = detail;
                 if (Dragging != null)
                 {
-                   var arg = new KanbanDraggingEventArgs { Data = result0.Data, Item = result0.Item, Items = result0.Items, OriginalEvent = result0.OriginalEvent};
+                   var arg = new KanbanDraggingEventArgs { Data = detail.Data, Item = detail.Item, Items = detail.Items, OriginalEvent = detail.OriginalEvent};
                    Dragging(this, arg);
                 }
             }
@@ -845,12 +845,12 @@ namespace Smart.Blazor
             // Without a "detail" entry, DragStarted is not raised, but OnDragStart still runs.
             if (eventArgs.ContainsKey("detail"))
             {
-                string arg0 = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
-                Smart.Blazor.KanbanDragStartEventDetail result0 = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanDragStartEventDetail>(arg0);
-                eventArgs["Detail"] = result0;
+                string detailJson = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
+                Smart.Blazor.KanbanDragStartEventDetail detail = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanDragStartEventDetail>(detailJson);
+                eventArgs["Detail"] = detail;
                 if (DragStarted != null)
                 {
-                   var arg = new KanbanDragStartedEventArgs { Container = result0.Container, Data = result0.Data, Item = result0.Item, Items = result0.Items, OriginalEvent = result0.OriginalEvent, PreviousContainer = result0.PreviousContainer};
+                   var arg = new KanbanDragStartedEventArgs { Container = detail.Container, Data = detail.Data, Item = detail.Item, Items = detail.Items, OriginalEvent = detail.OriginalEvent, PreviousContainer = detail.PreviousContainer};
                    DragStarted(this, arg);
                 }
             }
@@ -903,12 +903,12 @@ namespace Smart.Blazor
             // Without a "detail" entry, Opening is not raised, but OnOpening still runs.
             if (eventArgs.ContainsKey("detail"))
             {
-                string arg0 = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
-                Smart.Blazor.KanbanOpeningEventDetail result0 = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanOpeningEventDetail>(arg0);
-                eventArgs["Detail"] = result0;
+                string detailJson = System.Text.Json.JsonSerializer.Serialize(eventArgs["detail"]);
+                Smart.Blazor.KanbanOpeningEventDetail detail = Newtonsoft.Json.JsonConvert.DeserializeObject<Smart.Blazor.KanbanOpeningEventDetail>(detailJson);
+                eventArgs["Detail"] = detail;
                 if (Opening != null)
                 {
-                   var arg = new KanbanOpeningEventArgs { Comment = result0.Comment, Purpose = result0.Purpose, Task = result0.Task};
+                   var arg = new KanbanOpeningEventArgs { Comment = detail.Comment, Purpose = detail.Purpose, Task = detail.Task};
                    Opening(this, arg);
                 }
             }

@@ -800,8 +800,8 @@ namespace Smart.Blazor
                 // payload carries a detail; OnChange fires even without one.
                 if (Changed != null)
                 {
-                    var args_2 = new SwitchButtonChangedEventArgs() { Value = detail.Value, OldValue = detail.OldValue, ChangeType = detail.ChangeType };
-                    Changed(this, args_2);
+                    var changedArgs = new SwitchButtonChangedEventArgs() { Value = detail.Value, OldValue = detail.OldValue, ChangeType = detail.ChangeType };
+                    Changed(this, changedArgs);
                 }
             }
             if (OnChange.HasDelegate)
@@ -865,8 +865,8 @@ namespace Smart.Blazor
                 eventArgs["Detail"] = detail;
                 if (CheckValued != null)
                 {
-                    var args_2 = new SwitchButtonCheckValuedEventArgs() { ChangeType = detail.ChangeType };
-                    CheckValued(this, args_2);
+                    var checkValuedArgs = new SwitchButtonCheckValuedEventArgs() { ChangeType = detail.ChangeType };
+                    CheckValued(this, checkValuedArgs);
                 }
             }
             if (OnCheckValue.HasDelegate)
@@ -930,8 +930,8 @@ namespace Smart.Blazor
                 eventArgs["Detail"] = detail;
                 if (UncheckValued != null)
                 {
-                    var args_2 = new SwitchButtonUncheckValuedEventArgs() { ChangeType = detail.ChangeType };
-                    UncheckValued(this, args_2);
+                    var uncheckValuedArgs = new SwitchButtonUncheckValuedEventArgs() { ChangeType = detail.ChangeType };
+                    UncheckValued(this, uncheckValuedArgs);
                 }
             }
             if (OnUncheckValue.HasDelegate)

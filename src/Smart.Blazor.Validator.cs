@@ -72,22 +72,22 @@ namespace Smart.Blazor
                         {
                             // Handlers are attached once, for the rules present at assignment
                             // time.
-                            list[i].PropertyChanged += (object sender2, string propertyName2, string  instancePropertyName2, object oldValue2, object newValue2, bool isEnum2) =>
+                            list[i].PropertyChanged += (object sender, string propertyName, string  instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                             {
                                 // The index is looked up when the change fires, so it reflects the
                                 // rule's current position in Rules.
-                                var index = (Rules as List<ValidatorRule>).IndexOf(sender2 as ValidatorRule);
+                                var index = (Rules as List<ValidatorRule>).IndexOf(sender as ValidatorRule);
                                 // Enum values are sent as the mapped string registered by
                                 // AddEnumMapping, so the element receives "email" rather than the
                                 // enum member.
-                                if (isEnum2)
+                                if (isEnum)
                                 {
-                                    newValue2 = (string)BaseComponent.EnumMapping[newValue2];
+                                    newValue = (string)BaseComponent.EnumMapping[newValue];
                                 }
         
                                 // Builds a dotted path such as "rules.2.pattern" to set one
                                 // property of the third rule on the element.
-                                JSRunner.SetPropertyValue(ElementId, "rules" + "." + index.ToString() + "." + instancePropertyName2, newValue2);
+                                JSRunner.SetPropertyValue(ElementId, "rules" + "." + index.ToString() + "." + instancePropertyName, newValue);
                             };
                         }
                     }
@@ -107,15 +107,15 @@ namespace Smart.Blazor
                         // handler.
                         for (var i = 0; i < observableList.Count; i++)
                         {
-                            observableList[i].PropertyChanged += (object sender2, string propertyName2, string  instancePropertyName2, object oldValue2, object newValue2, bool isEnum2) =>
+                            observableList[i].PropertyChanged += (object sender, string propertyName, string  instancePropertyName, object oldValue, object newValue, bool isEnum) =>
                             {
-                                var index = (Rules as ObservableCollection<ValidatorRule>).IndexOf(sender2 as ValidatorRule);
-                                if (isEnum2)
+                                var index = (Rules as ObservableCollection<ValidatorRule>).IndexOf(sender as ValidatorRule);
+                                if (isEnum)
                                 {
-                                    newValue2 = (string)BaseComponent.EnumMapping[newValue2];
+                                    newValue = (string)BaseComponent.EnumMapping[newValue];
                                 }
         
-                                JSRunner.SetPropertyValue(ElementId, "rules" + "." + index.ToString() + "." + instancePropertyName2, newValue2);
+                                JSRunner.SetPropertyValue(ElementId, "rules" + "." + index.ToString() + "." + instancePropertyName, newValue);
                             };
                         }
                     }
