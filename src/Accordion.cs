@@ -285,7 +285,7 @@ namespace Smart.Blazor
             if (eventObject.ContainsKey("detail"))
             {
                 var detailValue = eventObject["detail"];
-                var details = JsonConvert.DeserializeObject<AccordionCollapseEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(detailValue));
+                var details = JsonConvert.DeserializeObject<AccordionCollapseEventDetail>(System.Text.Json.JsonSerializer.Serialize(detailValue));
                 eventObject["Detail"] = details;
                 // The C# event is raised synchronously before the EventCallback is awaited, so
                 // event subscribers always run first.
@@ -313,7 +313,7 @@ namespace Smart.Blazor
             if (eventObject.ContainsKey("detail"))
             {
                 var detailValue = eventObject["detail"];
-                var details = JsonConvert.DeserializeObject<AccordionCollapsingEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(detailValue));
+                var details = JsonConvert.DeserializeObject<AccordionCollapsingEventDetail>(System.Text.Json.JsonSerializer.Serialize(detailValue));
                 eventObject["Detail"] = details;
                 if (this.Collapsing != null)
                 {
@@ -339,7 +339,7 @@ namespace Smart.Blazor
             if (eventObject.ContainsKey("detail"))
             {
                 var detailValue = eventObject["detail"];
-                var details = JsonConvert.DeserializeObject<AccordionDragEndEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(detailValue));
+                var details = JsonConvert.DeserializeObject<AccordionDragEndEventDetail>(System.Text.Json.JsonSerializer.Serialize(detailValue));
                 eventObject["Detail"] = details;
                 if (this.DragEnded != null)
                 {
@@ -367,7 +367,7 @@ namespace Smart.Blazor
             if (eventObject.ContainsKey("detail"))
             {
                 var detailValue = eventObject["detail"];
-                var details = JsonConvert.DeserializeObject<AccordionDragStartEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(detailValue));
+                var details = JsonConvert.DeserializeObject<AccordionDragStartEventDetail>(System.Text.Json.JsonSerializer.Serialize(detailValue));
                 eventObject["Detail"] = details;
                 if (this.DragStarted != null)
                 {
@@ -395,7 +395,7 @@ namespace Smart.Blazor
             if (eventObject.ContainsKey("detail"))
             {
                 var detailValue = eventObject["detail"];
-                var details = JsonConvert.DeserializeObject<AccordionExpandEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(detailValue));
+                var details = JsonConvert.DeserializeObject<AccordionExpandEventDetail>(System.Text.Json.JsonSerializer.Serialize(detailValue));
                 eventObject["Detail"] = details;
                 if (this.Expanded != null)
                 {
@@ -423,7 +423,7 @@ namespace Smart.Blazor
             if (eventObject.ContainsKey("detail"))
             {
                 var detailValue = eventObject["detail"];
-                var details = JsonConvert.DeserializeObject<AccordionExpandingEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(detailValue));
+                var details = JsonConvert.DeserializeObject<AccordionExpandingEventDetail>(System.Text.Json.JsonSerializer.Serialize(detailValue));
                 eventObject["Detail"] = details;
                 if (this.Expanding != null)
                 {

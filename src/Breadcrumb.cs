@@ -170,7 +170,7 @@ namespace Smart.Blazor
 				// once and not tracked.
 				if(value is ObservableCollection<dynamic>)
 				{
-					observedDataSource = (ObservableCollection<dynamic>)(object)value;
+					observedDataSource = (ObservableCollection<dynamic>)value;
 					observedDataSource.CollectionChanged += DataSourceCollectionChanged;
 				}
 			}
@@ -439,7 +439,7 @@ namespace Smart.Blazor
                 // The detail goes through System.Text.Json and is then read back by Newtonsoft, so
                 // Item, OriginalEvent and Target arrive as Newtonsoft JSON tokens rather than
                 // System.Text.Json elements; handlers that cast them must expect those types.
-                var detail = Newtonsoft.Json.JsonConvert.DeserializeObject<BreadcrumbCloseEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(arg["detail"]));
+                var detail = Newtonsoft.Json.JsonConvert.DeserializeObject<BreadcrumbCloseEventDetail>(System.Text.Json.JsonSerializer.Serialize(arg["detail"]));
                 // The typed detail is added under "Detail" next to the raw "detail" key, so
                 // OnClose receivers get both; the two keys differ only in case and must stay
                 // distinct.
@@ -478,7 +478,7 @@ namespace Smart.Blazor
 			var arg = System.Text.Json.JsonSerializer.Deserialize<Event>(args);
             if(arg.ContainsKey("detail"))
             {
-                var detail = Newtonsoft.Json.JsonConvert.DeserializeObject<BreadcrumbClosingEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(arg["detail"]));
+                var detail = Newtonsoft.Json.JsonConvert.DeserializeObject<BreadcrumbClosingEventDetail>(System.Text.Json.JsonSerializer.Serialize(arg["detail"]));
                 arg["Detail"] = detail;
 
     			if(this.Closing != null)
@@ -538,7 +538,7 @@ namespace Smart.Blazor
 			var arg = System.Text.Json.JsonSerializer.Deserialize<Event>(args);
             if(arg.ContainsKey("detail"))
             {
-                var detail = Newtonsoft.Json.JsonConvert.DeserializeObject<BreadcrumbDraggingEventDetail>((string)System.Text.Json.JsonSerializer.Serialize(arg["detail"]));
+                var detail = Newtonsoft.Json.JsonConvert.DeserializeObject<BreadcrumbDraggingEventDetail>(System.Text.Json.JsonSerializer.Serialize(arg["detail"]));
                 arg["Detail"] = detail;
 
     			if(this.Dragging != null)

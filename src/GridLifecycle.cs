@@ -595,7 +595,7 @@ namespace Smart.Blazor
                 // The detail is serialized back to a string and then read by Newtonsoft into the
                 // typed GridBeginEditEventDetail. The typed result is stored under "Detail", while
                 // the raw value stays under "detail".
-                dynamic detail = JsonConvert.DeserializeObject<GridBeginEditEventDetail>(((string)System.Text.Json.JsonSerializer.Serialize(eventObj["detail"])));
+                dynamic detail = JsonConvert.DeserializeObject<GridBeginEditEventDetail>((System.Text.Json.JsonSerializer.Serialize(eventObj["detail"])));
                 eventObj["Detail"] = detail;
                 if (this.BeginEdited != null) {                    
                     // Row, Column and Cell come from the typed detail. Missing fields fall back to
