@@ -29,10 +29,7 @@ namespace Smart.Blazor
         private string title = !License.Valid ? "You are using a Trial version of https://www.componentvendor.example/" : "";
         [Parameter]
         [System.Text.Json.Serialization.JsonPropertyName("dataSource")]
-        public System.Collections.Generic.IEnumerable<object> DataSource { get { return GetPropertyValue<System.Collections.Generic.IEnumerable<object>>("dataSource");} set { SetPropertyValue<System.Collections.Generic.IEnumerable<object>>("dataSource", value); if (observedDataSource != null) { observedDataSource.CollectionChanged -= DataSourceCollectionChanged; observedDataSource = null; } if(value is System.Collections.ObjectModel.ObservableCollection<object>) { observedDataSource = value as System.Collections.ObjectModel.ObservableCollection<object>; observedDataSource.CollectionChanged += DataSourceCollectionChanged;};} }
-        private System.Collections.ObjectModel.ObservableCollection<object> observedDataSource;
-        private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args) { JSRunner.SetPropertyValue<System.Collections.Generic.IEnumerable<object>>(ElementId, "dataSource", this.DataSource); }
-        [Parameter]
+        public System.Collections.Generic.IEnumerable<object> DataSource { get { return GetPropertyValue<System.Collections.Generic.IEnumerable<object>>("dataSource");} set { SetPropertyValue<System.Collections.Generic.IEnumerable<object>>("dataSource", value); WatchDataSource(value as System.Collections.ObjectModel.ObservableCollection<object>);} }        [Parameter]
         public override bool Disabled { get { return GetPropertyValue<System.Boolean>("disabled");} set { SetPropertyValue<System.Boolean>("disabled", value); } }        
         [Parameter]
         [System.Text.Json.Serialization.JsonPropertyName("expandedIndexes")]
@@ -266,7 +263,6 @@ namespace Smart.Blazor
                 if(Rendered) {
                     this.JSRunner.Remove(this.ElementId);
                 }
-                if (observedDataSource != null) { observedDataSource.CollectionChanged -= DataSourceCollectionChanged; observedDataSource = null; }
             }
             base.Dispose(disposing);
         }

@@ -55,7 +55,32 @@ namespace Smart.Blazor
                 this.Disposed = true;
 				_dotNetObjectReference?.Dispose();
 				_dotNetObjectReference = null;
+				this.WatchDataSource(null);
 			}
+		}
+
+		private System.Collections.Specialized.INotifyCollectionChanged? watchedDataSource;
+		/// <summary>
+		/// Watches the data source the component was given last: on any add, remove, move or reset
+		/// the whole DataSource is pushed to the element again, not just the change. A new
+		/// collection, null or Dispose drops the handler from the one watched before.
+		/// </summary>
+		protected void WatchDataSource(System.Collections.Specialized.INotifyCollectionChanged? collection)
+		{
+			if (this.watchedDataSource != null)
+			{
+				this.watchedDataSource.CollectionChanged -= this.DataSourceCollectionChanged;
+			}
+			this.watchedDataSource = collection;
+			if (collection != null)
+			{
+				collection.CollectionChanged += this.DataSourceCollectionChanged;
+			}
+		}
+
+		private void DataSourceCollectionChanged(object? sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
+		{
+			this.JSRunner!.SetPropertyValue(this.ElementId, "dataSource", this.GetPropertyValue<object>("dataSource"));
 		}
 
 		public virtual void Focus()

@@ -160,29 +160,13 @@ namespace Smart.Blazor
 			get => GetPropertyValue<IEnumerable<dynamic>>("dataSource");
 			set {
 				SetPropertyValue("dataSource", value);
-				if (observedDataSource != null)
-				{
-					observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-					observedDataSource = null;
-				}
 				// A change handler is attached only when the value is exactly an
 				// ObservableCollection of objects; any other collection type is sent
 				// once and not tracked.
-				if(value is ObservableCollection<dynamic>)
-				{
-					observedDataSource = (ObservableCollection<dynamic>)value;
-					observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-				}
+				// Each collection change resends the whole current DataSource to the
+				// client, not just the changed entries.
+				WatchDataSource(value as ObservableCollection<dynamic>);
 			}
-		}
-
-		private ObservableCollection<dynamic> observedDataSource;
-
-		private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
-		{
-			// Each collection change resends the whole current DataSource to the
-			// client, not just the changed entries.
-			JSRunner.SetPropertyValue(ElementId, "dataSource", this.DataSource);
 		}
 
 		/// <summary>
@@ -404,11 +388,6 @@ namespace Smart.Blazor
 			// to remove.
 			if(disposing && this.Rendered){
 				this.JSRunner.Remove(this.ElementId);
-			}
-			if (disposing && observedDataSource != null)
-			{
-				observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-				observedDataSource = null;
 			}
 			base.Dispose(disposing);
 		}

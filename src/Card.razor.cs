@@ -54,31 +54,12 @@ namespace Smart.Blazor
 			set
 			{
 				SetPropertyValue("dataSource", value);
-				if (observedDataSource != null)
-				{
-					observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-					observedDataSource = null;
-				}
 
 				// Only ObservableCollection<object> gets live updates; other collection types,
 				// including an ObservableCollection of a concrete item type, are sent once and
 				// later changes to them are not pushed.
-				if (value is ObservableCollection<object>)
-				{
-					// Only the collection assigned last keeps a CollectionChanged handler.
-					if (value is ObservableCollection<object>)
-					{
-						observedDataSource = value as ObservableCollection<object>;
-						observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-					}
-				}
+				WatchDataSource(value as ObservableCollection<object>);
 			}
-		}
-		private ObservableCollection<object> observedDataSource;
-
-		private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
-		{
-			JSRunner.SetPropertyValue(ElementId, "dataSource", this.DataSource);
 		}
 		/// <summary>Disables the card view.</summary>
 		[Parameter]
@@ -207,11 +188,6 @@ namespace Smart.Blazor
             if (disposing && this.Rendered)
             {
                 this.JSRunner.Remove(this.ElementId);
-            }
-            if (disposing && observedDataSource != null)
-            {
-                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                observedDataSource = null;
             }
 
             base.Dispose(disposing);

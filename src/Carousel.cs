@@ -86,27 +86,11 @@ namespace Smart.Blazor
             set
             {
                 SetPropertyValue<IEnumerable<Object>>("dataSource", value);
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                    observedDataSource = null;
-                }
                 // The handler is attached to the collection assigned last.
-                if (value is ObservableCollection<Object>)
-                {
-                    observedDataSource = value as ObservableCollection<Object>;
-                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-                }
+                // On every collection change, the whole current DataSource is pushed to
+                // the element, not just the changed items.
+                WatchDataSource(value as ObservableCollection<Object>);
             }
-        }
-
-        private ObservableCollection<Object> observedDataSource;
-
-        private void DataSourceCollectionChanged(System.Object sender, NotifyCollectionChangedEventArgs args)
-        {
-            // On every collection change, the whole current DataSource is pushed to
-            // the element, not just the changed items.
-            JSRunner.SetPropertyValue<IEnumerable<Object>>(ElementId, "dataSource", this.DataSource);
         }
         [Microsoft.AspNetCore.Components.Parameter]
         [System.Text.Json.Serialization.JsonPropertyName("delay")]
@@ -528,11 +512,6 @@ namespace Smart.Blazor
             if (disposing && Rendered)
             {
                 JSRunner.Remove(ElementId);
-            }
-            if (disposing && observedDataSource != null)
-            {
-                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                observedDataSource = null;
             }
             base.Dispose(disposing);
         }

@@ -125,28 +125,12 @@ namespace Smart.Blazor
                 // The value is stored first, so the handler below always pushes whatever
                 // DataSource holds at the time of the change.
                 SetPropertyValue("dataSource", value);
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                    observedDataSource = null;
-                }
                 // The collection check uses ObservableCollection<object> exactly. Collections of
                 // other element types are not watched.
-                if (value is ObservableCollection<object>)
-                {
-                    observedDataSource = value as ObservableCollection<object>;
-                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-                }
+                // Any add, remove or reset pushes the whole data source to the element
+                // again, not a diff.
+                WatchDataSource(value as ObservableCollection<object>);
             }
-        }
-
-        private ObservableCollection<object> observedDataSource;
-
-        private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
-        {
-            // Any add, remove or reset pushes the whole data source to the element
-            // again, not a diff.
-            JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
         }
         /// <summary>
         /// Gets or sets the 'disabled' property.
@@ -2504,11 +2488,6 @@ namespace Smart.Blazor
                 if (Rendered)
                 {
                     JSRunner.Remove(ElementId);
-                }
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                    observedDataSource = null;
                 }
             }
             // The base dispose runs whether or not disposing is true.

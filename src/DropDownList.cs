@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.Text.Json.Serialization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -38,16 +37,6 @@ namespace Smart.Blazor
 			}
 		}
 
-		private ObservableCollection<object> observedDataSource;
-
-		private void DataSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs args)
-		{
-			// Any collection change sends the whole current DataSource again, not just
-			// the changed items. A single Add on a list of 1000 items resends all
-			// 1000.
-			JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
-		}
-
 		/// <summary>
 		/// Gets or sets the data which to be bound to this
 		/// </summary>
@@ -66,16 +55,10 @@ namespace Smart.Blazor
 				// Only an ObservableCollection<object> is watched. Generic variance does not apply
 				// to classes, so an ObservableCollection<string> or of any other element type
 				// fails this test and its later changes are never pushed to the browser element.
-				if (observedDataSource != null)
-				{
-					observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-					observedDataSource = null;
-				}
-				if (value is ObservableCollection<object>)
-				{
-					observedDataSource = value as ObservableCollection<object>;
-					observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-				}
+				// Any collection change sends the whole current DataSource again, not just
+				// the changed items. A single Add on a list of 1000 items resends all
+				// 1000.
+				WatchDataSource(value as ObservableCollection<object>);
 			}
 		}
 
@@ -1953,11 +1936,6 @@ namespace Smart.Blazor
 			if (disposing && Rendered)
 			{
 				JSRunner.Remove(ElementId);
-			}
-			if (disposing && observedDataSource != null)
-			{
-				observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-				observedDataSource = null;
 			}
 			base.Dispose(disposing);
 		}

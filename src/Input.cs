@@ -58,25 +58,10 @@ public class Input : BaseComponent, IInputProperties
             // Only an ObservableCollection<object> is watched. Any change to it pushes the whole
             // current DataSource to the client, not just the changed items. Only the most recently
             // assigned collection keeps a handler.
-            if (observedDataSource != null)
-            {
-                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-            }
-            observedDataSource = value as ObservableCollection<object>;
-            if (value is ObservableCollection<object>)
-            {
-                observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-            }
+            // This reads DataSource back through the getter, so it sends whatever is
+            // stored at the time the change fires.
+            WatchDataSource(value as ObservableCollection<object>);
         }
-    }
-
-    private ObservableCollection<object> observedDataSource;
-
-    private void DataSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs args)
-    {
-        // This reads DataSource back through the getter, so it sends whatever is
-        // stored at the time the change fires.
-        this.JSRunner.SetPropertyValue(ElementId, "dataSource", this.DataSource);
     }
 
     /// <summary>
@@ -749,11 +734,6 @@ public class Input : BaseComponent, IInputProperties
         if (disposing && Rendered)
         {
             this.JSRunner.Remove(ElementId);
-        }
-        if (disposing && observedDataSource != null)
-        {
-            observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-            observedDataSource = null;
         }
         base.Dispose(disposing);
     }

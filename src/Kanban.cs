@@ -151,10 +151,8 @@ namespace Smart.Blazor
             // Only an ObservableCollection of object is watched. Each collection change resends
             // the whole data source, and any other collection type is sent once when assigned.
             // Only the collection assigned last keeps a subscription.
-            set { SetPropertyValue("dataSource", value); if (observedDataSource != null) { observedDataSource.CollectionChanged -= DataSourceCollectionChanged; observedDataSource = null; } if (value is ObservableCollection<object>) { observedDataSource = (ObservableCollection<object>)value; observedDataSource.CollectionChanged += DataSourceCollectionChanged; } }
+            set { SetPropertyValue("dataSource", value); WatchDataSource(value as ObservableCollection<object>); }
         }
-        private ObservableCollection<object> observedDataSource;
-        private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args) { JSRunner.SetPropertyValue<object>(ElementId, "dataSource", this.DataSource); }
         [Parameter]
         [JsonPropertyName("dataSourceMap")]
         public object DataSourceMap { get => GetPropertyValue<object>("dataSourceMap"); set => SetPropertyValue("dataSourceMap", value); }
@@ -706,7 +704,6 @@ namespace Smart.Blazor
                 {
                     JSRunner.Remove(ElementId);
                 }
-                if (observedDataSource != null) { observedDataSource.CollectionChanged -= DataSourceCollectionChanged; observedDataSource = null; }
             }
             
             // Base disposal runs whether or not disposing is true.

@@ -4,7 +4,6 @@ using System.Text.Json;
 using System.Threading.Tasks;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using Microsoft.AspNetCore.Components.Web;
@@ -109,29 +108,13 @@ namespace Smart.Blazor
             set
             {
                 SetPropertyValue<object>("dataSource", value);
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                    observedDataSource = null;
-                }
                 // Only ObservableCollection<object> is watched. A List<T>, an array, or an
                 // ObservableCollection of another element type is sent once and is not pushed
                 // again when its contents change.
-                if (value is ObservableCollection<object>)
-                {
-                    observedDataSource = value as ObservableCollection<object>;
-                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-                }
+                // On any add, remove, replace, move or reset, the whole current DataSource
+                // is pushed to the element, not just the change.
+                WatchDataSource(value as ObservableCollection<object>);
             }
-        }
-
-        private ObservableCollection<object> observedDataSource;
-
-        private void DataSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs args)
-        {
-            // On any add, remove, replace, move or reset, the whole current DataSource
-            // is pushed to the element, not just the change.
-            JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
         }
 
         [Parameter]
@@ -1527,11 +1510,6 @@ namespace Smart.Blazor
         {
             if (disposing)
             {
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                    observedDataSource = null;
-                }
                 if(Rendered)
                 {
                     JSRunner.Remove(ElementId);

@@ -54,11 +54,9 @@ namespace Smart.Blazor
                 
         // Value is stored first; a matching observable collection then pushes the whole DataSource
         // to the script on every change, not just the changed item.
-        SetPropertyValue("dataSource", value); if (observedDataSource != null) { observedDataSource.CollectionChanged -= DataSourceCollectionChanged; observedDataSource = null; } if(value is INotifyCollectionChanged obs){observedDataSource = obs; obs.CollectionChanged += DataSourceCollectionChanged;} 
+        SetPropertyValue("dataSource", value); WatchDataSource(value as INotifyCollectionChanged); 
             } 
         }
-        private INotifyCollectionChanged? observedDataSource;
-        private void DataSourceCollectionChanged(object? sender, NotifyCollectionChangedEventArgs args) { JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource); }
         #nullable disable///<returns>bool</returns>
         /** <inheritdoc /> */
         [Parameter]
@@ -327,7 +325,7 @@ if(ExpandAlled != null)
         /// Script-side removal happens only after the script element was initialized in
         /// OnAfterRender; a component never rendered has nothing to remove.
         /// </summary>
-        protected override void Dispose(bool disposing){if(disposing && Rendered){JSRunner.Remove(ElementId);} if(disposing && observedDataSource != null){observedDataSource.CollectionChanged -= DataSourceCollectionChanged; observedDataSource = null;} base.Dispose(disposing);}///<summary>
+        protected override void Dispose(bool disposing){if(disposing && Rendered){JSRunner.Remove(ElementId);} base.Dispose(disposing);}///<summary>
 ///The callback called when the Smart.MultiColumnFilterPanel is initialized and ready.
 ///</summary>
 [Parameter] public Action<MultiColumnFilterPanel> OnReady { set; get; } ///<summary><inheritdoc/></summary>

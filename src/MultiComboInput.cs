@@ -36,24 +36,8 @@ namespace Smart.Blazor
                 // Only an ObservableCollection<object> is watched. After each collection change
                 // the whole DataSource is pushed to the browser again. The handler is detached
                 // from the previously watched collection before a new one is watched.
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                    observedDataSource = null;
-                }
-                if (value is System.Collections.ObjectModel.ObservableCollection<object>)
-                {
-                    observedDataSource = value as System.Collections.ObjectModel.ObservableCollection<object>;
-                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-                }
+                WatchDataSource(value as System.Collections.ObjectModel.ObservableCollection<object>);
             }
-        }
-
-        private System.Collections.ObjectModel.ObservableCollection<object> observedDataSource;
-
-        private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
-        {
-            this.JSRunner.SetPropertyValue<object>(ElementId, "dataSource", DataSource);
         }
 
         /// <summary>
@@ -588,11 +572,6 @@ namespace Smart.Blazor
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && observedDataSource != null)
-            {
-                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                observedDataSource = null;
-            }
             if (disposing && Rendered)
             {
                 this.JSRunner.Remove(ElementId);

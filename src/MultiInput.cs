@@ -52,25 +52,8 @@ namespace Smart.Blazor
                 // ObservableCollection<string> is stored but never pushed again on change. Only
                 // the most recently assigned collection keeps a handler. The handler sends
                 // the whole current DataSource to the element, not just the changed items.
-                SetPropertyValue("dataSource", value); if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= OnDataSourceCollectionChanged;
-                    observedDataSource = null;
-                }
-
-                if (value is ObservableCollection<object>)
-                {
-                    observedDataSource = value as ObservableCollection<object>;
-                    observedDataSource.CollectionChanged += OnDataSourceCollectionChanged;
-                }
+                SetPropertyValue("dataSource", value); WatchDataSource(value as ObservableCollection<object>);
             }
-        }
-
-        private ObservableCollection<object> observedDataSource;
-
-        private void OnDataSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs args)
-        {
-            JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
         }
 
         /// <summary>
@@ -590,12 +573,6 @@ namespace Smart.Blazor
                 if (Rendered)
                 {
                     JSRunner.Remove(ElementId);
-                }
-
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= OnDataSourceCollectionChanged;
-                    observedDataSource = null;
                 }
             }
 

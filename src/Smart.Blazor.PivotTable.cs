@@ -293,26 +293,10 @@ namespace Smart.Blazor
                 // After that it reaches the widget again only by reassigning DataSource or calling
                 // Refresh.
                 SetPropertyValue("dataSource", value);
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                    observedDataSource = null;
-                }
-                if (value as ObservableCollection<object> != null)
-                {
-                    observedDataSource = value as ObservableCollection<object>;
-                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-                }
+                // Any add, remove or move resends the whole data source. Edits inside an
+                // existing record do not trigger this.
+                WatchDataSource(value as ObservableCollection<object>);
             }
-        }
-
-        private ObservableCollection<object> observedDataSource;
-
-        private void DataSourceCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs args)
-        {
-            // Any add, remove or move resends the whole data source. Edits inside an
-            // existing record do not trigger this.
-            JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
         }
         /// <summary>
         /// Sets whether the sorting feature applies to all rows, having the same group definition, by default.
@@ -1636,11 +1620,6 @@ namespace Smart.Blazor
             if (disposing && this.Rendered)
             {
                 JSRunner.Remove(ElementId);
-            }
-            if (disposing && observedDataSource != null)
-            {
-                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                observedDataSource = null;
             }
             
             // The base dispose always runs, whether or not the widget was removed.

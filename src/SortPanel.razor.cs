@@ -79,29 +79,13 @@ namespace Smart.Blazor
             get { return GetPropertyValue<IEnumerable<object>>("dataSource"); }
             set {
                 SetPropertyValue("dataSource", value);
-                if (observedDataSource != null)
-                {
-                    observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                    observedDataSource = null;
-                }
                 // Only a collection that raises change notifications is
                 // watched; other collections are sent once and later changes are not pushed. Only
                 // the collection assigned last keeps a handler.
-                if (value is INotifyCollectionChanged)
-                {
-                    observedDataSource = value as INotifyCollectionChanged;
-                    observedDataSource.CollectionChanged += DataSourceCollectionChanged;
-                }
+                // On every collection change the whole collection is sent to the widget
+                // again, read back through the DataSource getter.
+                WatchDataSource(value as INotifyCollectionChanged);
             }
-        }
-
-        private INotifyCollectionChanged observedDataSource;
-
-        private void DataSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs args)
-        {
-            // On every collection change the whole collection is sent to the widget
-            // again, read back through the DataSource getter.
-            JSRunner.SetPropertyValue(ElementId, "dataSource", DataSource);
         }
 
         /// <summary>
@@ -247,11 +231,6 @@ namespace Smart.Blazor
             {
                 //Calling the Dispose API of the widget
                 JSRunner.Remove(ElementId);
-            }
-            if (disposing && observedDataSource != null)
-            {
-                observedDataSource.CollectionChanged -= DataSourceCollectionChanged;
-                observedDataSource = null;
             }
             // The widget is removed only on explicit disposal after a render.
             base.Dispose(disposing);
