@@ -170,13 +170,13 @@ namespace Smart.Blazor
 			}
 		}
 
-		Action<object> _formatFunction = null;
+		Func<object, object, object> _formatFunction = null;
 
 		/// <summary>A function that allows you to pass additional information to the field's format properties.
         /// A function that accepts the value as its first parameter and the Format object as its second. Whatever is returned from the function will be rendered.</summary>
 		[JsonIgnore]
 		[DefaultValue((string)null)]
-		public Action<object> FormatFunction {
+		public Func<object, object, object> FormatFunction {
 			get {
 				return _formatFunction;
 			}
@@ -191,13 +191,13 @@ namespace Smart.Blazor
 
         /// <summary>Standard format handler.</summary>  
         [JSInvokable("FormatFunctionHandler")]
-        public void FormatFunctionHandler(object data)
+        public object FormatFunctionHandler(object data, object format)
         {
             if (this.FormatFunction != null)
             {
-                // The delegate's result is not returned to script, because Action returns nothing.
-                this.FormatFunction(data);
+                return this.FormatFunction(data, format);
             }
+            return null;
         }
 		object _formatSettings = new object();
 

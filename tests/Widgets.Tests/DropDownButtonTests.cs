@@ -9,6 +9,7 @@ public class DropDownButtonTests : WidgetTestContext
     [Fact]
     public async Task DropDownButtonRendersInitializesAndForwardsCallsAndEvents()
     {
+        Assert.Equal(ResizeMode.None, new DropDownButton().ResizeMode);
         DropDownButton ready = null;
         Event received = null;
         DropDownButtonResizeStartedEventArgs started = null;

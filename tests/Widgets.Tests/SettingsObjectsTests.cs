@@ -99,12 +99,12 @@ public class SettingsObjectsTests : WidgetTestContext
     {
         object formatted = null;
         var column = new CardViewColumn { DataField = "name", DataType = CardViewColumnDataType.String };
-        column.FormatFunction = value => formatted = value;
+        column.FormatFunction = (value, format) => { formatted = value; return $"{value} {format}"; };
 
         Assert.Equal(column.UID + "|FormatFunctionHandler", column.Properties["formatFunction"]);
         Assert.Equal(CardViewColumnDataType.String, column.Properties["dataType"]);
         Assert.Equal("{\"properties\":{\"dataField\":\"name\",\"dataType\":0,\"formatFunction\":\"" + column.UID + "|FormatFunctionHandler\"}}", JsonSerializer.Serialize(column));
-        Assert.Equal(5, Call(column, column.UID, "FormatFunctionHandler", "{\"value\":5}"));
+        Assert.Equal("5 kg", Call(column, column.UID, "FormatFunctionHandler", "{\"value\":5,\"format\":\"kg\"}"));
         Assert.Equal(5, formatted);
     }
 
